@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+
+#if UNITY_IPHONE
+public class StoreKitEventListener : MonoBehaviour
+{
+}
+#endif

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+
+#if UNITY_IPHONE
+public class StoreKitGUIManager : MonoBehaviour
+{
+}
+#endif

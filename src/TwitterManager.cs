@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Empty MonoBehaviour; attaching it adds no behaviour to a GameObject.
+/// </summary>
+public class TwitterManager : MonoBehaviour
+{
+}
