@@ -21,13 +21,13 @@ public class AchievmentShow : MonoBehaviour
 	
 	void Start()
 	{
-		if(LanguageController.language==LanguageController.langEnum.Ja){
+		if(LanguageController.language==LanguageController.langEnum.Japanese){
 			fontName="JAP";	
-		}else if(LanguageController.language==LanguageController.langEnum.Ko){
+		}else if(LanguageController.language==LanguageController.langEnum.Korean){
 			fontName="KOR";	
-		}else if(LanguageController.language==LanguageController.langEnum.Zhcn){
+		}else if(LanguageController.language==LanguageController.langEnum.SimplifiedChinese){
 			fontName="CHI";	
-		}else if(LanguageController.language==LanguageController.langEnum.Ru){
+		}else if(LanguageController.language==LanguageController.langEnum.Russian){
 			fontName="RUS";	
 		}else{
 			fontName="VOGUB";
@@ -132,9 +132,9 @@ public class AchievmentShow : MonoBehaviour
 			// Icon styles are named "ach1", "ach2", ..., so achievement index 0 uses style "ach1".
 			GUI.Button(r_ach,string.Empty,"ach"+(1+curAch));
 			GUI.color=new Color(textColor.r,textColor.g,textColor.b,alphaText);
-			GUI.Label(r_text,LanguageController.__("Achievements"),"lab");
+			GUI.Label(r_text,LanguageController.Translate("Achievements"),"lab");
 			GUI.color=new Color(achColor.r,achColor.g,achColor.b,alphaText);
-			GUI.Label(r_name,LanguageController.__(AchievmentsScrolling.achNames[curAch]),"lab");
+			GUI.Label(r_name,LanguageController.Translate(AchievmentsScrolling.achNames[curAch]),"lab");
 		}
 	}
 	

@@ -105,8 +105,8 @@ public Achievments()
 /// </summary>
 public void BackClick()
 {
-	((LevelSelectStage)MenuController._windows[(int)MenuController.Windows.LEVELSELECT]._innerWindow[(int)LevelSelectStage.LevelSelectWindows.LEVELSELECTSTAGE]).Refresh();
-	((LevelSelect)MenuController._windows[(int)MenuController.Windows.LEVELSELECT]).Refresh();
+	((LevelSelectStage)MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1]).Refresh();
+	((LevelSelect)MenuController._windows[(int)MenuController.Windows.LevelSelect]).Refresh();
 			
 	// Finds the last stage index before the first negative levelStatus among 48 stages. If stage 0
 	// is already negative, the index stays 0.
@@ -119,9 +119,9 @@ public void BackClick()
 	}
 	// Twelve stages per floor, so index 30 gives floor 2 and index 47 gives floor 3.
 	int floorNum = numPlayableStage / 12;
-	((LevelSelect)MenuController._windows[(int)MenuController.Windows.LEVELSELECT]).MoveToStage(floorNum);
+	((LevelSelect)MenuController._windows[(int)MenuController.Windows.LevelSelect]).MoveToStage(floorNum);
 			
-	MenuController.ChangeWindow((int)MenuController.Windows.LEVELSELECT);
+	MenuController.ChangeWindow((int)MenuController.Windows.LevelSelect);
 }
 
 /// <summary>
@@ -137,11 +137,11 @@ void Void()
 /// </summary>
 void ScrollDown()
 {
-	MenuController._windows[(int)MenuController.Windows.ACHIEVMENTS]._innerWindow[0].scroll.MoveWindow(new Vector2(0, 40));
+	MenuController._windows[(int)MenuController.Windows.Achievments]._innerWindow[0].scroll.MoveWindow(new Vector2(0, 40));
 }
 void ScrollUp()
 {
-	MenuController._windows[(int)MenuController.Windows.ACHIEVMENTS]._innerWindow[0].scroll.MoveWindow(new Vector2(0, -40));
+	MenuController._windows[(int)MenuController.Windows.Achievments]._innerWindow[0].scroll.MoveWindow(new Vector2(0, -40));
 }
 
 /// <summary>
@@ -185,14 +185,14 @@ public override void Update()
 		var ratio = -(y - barTop) / barLen;
 		// The bar follows the pointer only when MoveWindowTo returns true. Past the scroll limits
 		// it stays where it was.
-		if(MenuController._windows[(int)MenuController.Windows.ACHIEVMENTS]._innerWindow[0].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * ratio)))
+		if(MenuController._windows[(int)MenuController.Windows.Achievments]._innerWindow[0].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * ratio)))
 			buttons[3].planeObj.transform.position = new Vector3(buttons[3].planeObj.transform.position.x, y, buttons[3].planeObj.transform.position.z); 
 	}
 	else
 	{
 		// Reverse mapping: the window's current offset becomes a bar height, so arrow, wheel or
 		// drag scrolling all keep the bar in step.
-		var y = CommonInterface.ToPixelY(MenuController._windows[(int)MenuController.Windows.ACHIEVMENTS]._innerWindow[0].Position.y);
+		var y = CommonInterface.ToPixelY(MenuController._windows[(int)MenuController.Windows.Achievments]._innerWindow[0].Position.y);
 		var ratio = -(y - winTop.y) / winLen;
 		buttons[3].planeObj.transform.position = new Vector3(buttons[3].planeObj.transform.position.x, barTop - barLen * ratio, buttons[3].planeObj.transform.position.z);
 	}

@@ -24,7 +24,7 @@ public class BaseImage : BaseText
   /// textureNo indexes CommonInterface.materials, so that list must be filled before any image is
   /// built.
   /// </summary>
-  public BaseImage(int textureNo, UnityEngine.Rect textureRect, UnityEngine.Vector3 pos, bool alpha)
+  public BaseImage(int textureNo, UnityEngine.Rect textureRect, UnityEngine.Vector3 pos, bool alpha = true)
   {
     this.material = CommonInterface.materials[textureNo];
     this.texture = this.material.mainTexture;

@@ -77,8 +77,8 @@ public class Collections : BaseWindow
 
     public void BackClick()
     {
-        ((LevelSelectStage)(MenuController._windows[(int)MenuController._windowNames.levelSelect]._innerWindow[1])).Refresh();
-        ((LevelSelect)(MenuController._windows[(int)MenuController._windowNames.levelSelect])).Refresh();
+        ((LevelSelectStage)(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1])).Refresh();
+        ((LevelSelect)(MenuController._windows[(int)MenuController.Windows.LevelSelect])).Refresh();
         // Starts at 0 so that even with no unlocked level the map opens on the first stage.
         int last = 0;
         for (int i = 0; i < 48; i++)
@@ -92,8 +92,8 @@ public class Collections : BaseWindow
         // Levels are grouped twelve to a stage, so level index 30 gives stage 2; the map opens on
         // the stage holding the furthest unlocked level.
         int stage = last / 12;
-        ((LevelSelect)(MenuController._windows[(int)MenuController._windowNames.levelSelect])).MoveToStage(stage);
-        MenuController.ChangeWindow((int)MenuController._windowNames.levelSelect);
+        ((LevelSelect)(MenuController._windows[(int)MenuController.Windows.LevelSelect])).MoveToStage(stage);
+        MenuController.ChangeWindow((int)MenuController.Windows.LevelSelect);
     }
     public override void Update()
 	{

@@ -303,15 +303,15 @@ public class CollectionsScrolling : BaseWindow
 		// flag keeps progress from being raised again once an achievement is taken.
 		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[9].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(9, 1f);
+			GlobalDataKeeper.RiseAchievmentProgress(9, 1);
 		}
 		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[10].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(10, 3f);
+			GlobalDataKeeper.RiseAchievmentProgress(10, 3);
 		}
 		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[11].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(11, 5f);
+			GlobalDataKeeper.RiseAchievmentProgress(11, 5);
 		}
 		// Unlocks the items that have been found. Items not yet found stay in Lock.
 		for (int l = 0; l < 15; l++)
@@ -560,15 +560,15 @@ public class CollectionsScrolling : BaseWindow
 		// above.
 		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[9].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(9, 1f);
+			GlobalDataKeeper.RiseAchievmentProgress(9, 1);
 		}
 		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[10].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(10, 3f);
+			GlobalDataKeeper.RiseAchievmentProgress(10, 3);
 		}
 		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[11].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(11, 5f);
+			GlobalDataKeeper.RiseAchievmentProgress(11, 5);
 		}
 	}
 

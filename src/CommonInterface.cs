@@ -28,6 +28,20 @@ public class CommonInterface : MonoBehaviour
     }
 
     /// <summary>
+    /// Indices into materials for the Collections window: the same panels and buttons as the
+    /// Achievments window uses. col, the 1024x64 "col4" strip, takes an index no other window uses.
+    /// </summary>
+    public enum images
+    {
+        achTop = 18,
+        achMid = 17,
+        achBot = 16,
+        col = 4,
+        levAlph = 46,
+        corner = 0
+    }
+
+    /// <summary>
     /// Factor from reference-layout pixels to screen pixels; it is 0 until Awake runs.
     /// </summary>
     public static float scale;

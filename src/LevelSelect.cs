@@ -41,7 +41,6 @@ public class LevelSelect : BaseWindow {
 	private string[] stageNames = new string[] {"Storeroom", "Library", "Laboratory", "Children's room"};
 	
 	public LevelSelect() {
-		MenuController.TextUpdate();
 		barTop = CommonInterface.ToPixelY(CommonInterface.imagesDict["scroll_bar"].y);
 		barBot = CommonInterface.ToPixelY(CommonInterface.imagesDict["scroll_btn_bot"].y);
 		// The scroll track in pixels, stretched by 1.6 past the bar's top-to-bottom span.

@@ -215,7 +215,7 @@ public class LevelSelectStage : BaseWindow
         MenuController.currentWindow = 8;
         // prevWindow is set so the confirm window returns to level selection.
         MenuController.prevWindow = 1;
-        MenuController._windows[MenuController.currentWindow].texts[2].Text = LanguageController.__("You must gather more energy.\nDo you want to buy it?");
+        MenuController._windows[MenuController.currentWindow].texts[2].Text = LanguageController.Translate("You must gather more energy.\nDo you want to buy it?");
     }
     
     public void Refresh()

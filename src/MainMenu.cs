@@ -99,8 +99,8 @@ public class MainMenu : BaseWindow {
 	private void InviteFriendClick() {
 
 		// The message is passed URL-encoded in the mailto body, hence the %20 before the link.
-		this.checkOut = LanguageController.__("Check out this game!") + "%20http://itunes.apple.com/app/APP_ID";
-		string url = "mailto:?subject=" + LanguageController.__("Game") + "&body=" + this.checkOut;
+		this.checkOut = LanguageController.Translate("Check out this game!") + "%20http://itunes.apple.com/app/APP_ID";
+		string url = "mailto:?subject=" + LanguageController.Translate("Game") + "&body=" + this.checkOut;
 		Application.OpenURL(url);
 	}
 
@@ -112,7 +112,7 @@ public class MainMenu : BaseWindow {
 		// saved data; a fresh player starts straight away.
 		if (GlobalDataKeeper.isStarted) {
 			AreYouSure.function = new AreYouSure.Function(StartNewGame);
-			MenuController._windows[8].texts[2].Text = LanguageController.__("Are you sure you want to start a new game? The game progress will be lost!");
+			MenuController._windows[8].texts[2].Text = LanguageController.Translate("Are you sure you want to start a new game? The game progress will be lost!");
 			MenuController._windows[8].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
 			MenuController._windows[8].Show();
 			// Window 8 is the shared confirmation dialog; recording the previous window as 0 lets
@@ -235,7 +235,7 @@ public class MainMenu : BaseWindow {
 		if (Input.GetKeyDown (KeyCode.Escape) && !MenuController.backClicked && !((Options)MenuController._windows[2]).isHere) {
 			MenuController.isFromMain = true;
 			AreYouSure.function = new AreYouSure.Function(QuitGame);
-			MenuController._windows[8].texts[2].Text = LanguageController.__("Do you really want to leave the game?");
+			MenuController._windows[8].texts[2].Text = LanguageController.Translate("Do you really want to leave the game?");
 			MenuController._windows[8].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
 			MenuController._windows[8].Show();
 			MenuController.currentWindow = 8;

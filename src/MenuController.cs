@@ -63,36 +63,36 @@ public class MenuController : MonoBehaviour
 	            switch (Application.systemLanguage)
 	            {
                     case SystemLanguage.French:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Fr;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.French;
 	                    break;
                     case SystemLanguage.Belarusian:
                     case SystemLanguage.Russian:
                     case SystemLanguage.Ukrainian:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Ru;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Russian;
 	                    break;
                     case SystemLanguage.Chinese:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Zhcn;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.SimplifiedChinese;
 	                    break;
                     case SystemLanguage.Spanish:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Es;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Spanish;
 	                    break;
                     case SystemLanguage.Korean:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Ko;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Korean;
 	                    break;
                     case SystemLanguage.German:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.De;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.German;
 	                    break;
                     case SystemLanguage.Italian:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.It;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Italian;
 	                    break;
                     case SystemLanguage.Japanese:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Ja;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Japanese;
 	                    break;
                     case SystemLanguage.Dutch:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Nl;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.Dutch;
 	                    break;
 	                default:
-	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.En;
+	                    LanguageController.language = GlobalDataKeeper.language = LanguageController.langEnum.English;
 	                    break;
                         
 	            }
@@ -592,18 +592,18 @@ public class MenuController : MonoBehaviour
 		/// </summary>
 		public static void ChangeFont()
 		{
-			if (LanguageController.language == LanguageController.langEnum.Ja)
+			if (LanguageController.language == LanguageController.langEnum.Japanese)
 			{
 			    fontName = "JAP";
 			}
-			else if (LanguageController.language == LanguageController.langEnum.Ko)
+			else if (LanguageController.language == LanguageController.langEnum.Korean)
 			{
 			    fontName = "KOR";
 			}
-			else if (LanguageController.language == LanguageController.langEnum.Zhcn)
+			else if (LanguageController.language == LanguageController.langEnum.SimplifiedChinese)
 			{
 				fontName = "CHI";
-			}else if (LanguageController.language == LanguageController.langEnum.Ru)
+			}else if (LanguageController.language == LanguageController.langEnum.Russian)
 			{
 			    fontName = "RUS";
 			}

@@ -53,13 +53,13 @@ public class MenuWindow : MonoBehaviour
     private void Awake () {
         AudioListener.volume = GlobalDataKeeper.musicValue;
 
-        if (LanguageController.language == LanguageController.langEnum.Ja)
+        if (LanguageController.language == LanguageController.langEnum.Japanese)
             fontName = "JAP";
-        else if (LanguageController.language == LanguageController.langEnum.Ko)
+        else if (LanguageController.language == LanguageController.langEnum.Korean)
             fontName = "KOR";
-        else if (LanguageController.language == LanguageController.langEnum.Zhcn)
+        else if (LanguageController.language == LanguageController.langEnum.SimplifiedChinese)
             fontName = "CHI";
-        else if (LanguageController.language == LanguageController.langEnum.Ru)
+        else if (LanguageController.language == LanguageController.langEnum.Russian)
             fontName = "RUS";
         else
             fontName = "VOGUB";

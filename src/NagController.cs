@@ -17,7 +17,7 @@ public class NagController : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        LanguageController.language = LanguageController.langEnum.En;
+        LanguageController.language = LanguageController.langEnum.English;
         delay = delayBase;
         mat = material;
         nagWindow = new Nag();

@@ -52,13 +52,13 @@ public class Tutorial : MonoBehaviour {
 	
 	void Awake() {
 		// set font for tutorial
-		if(LanguageController.language == LanguageController.langEnum.Ja)
+		if(LanguageController.language == LanguageController.langEnum.Japanese)
 			fontName = "JAP";
-		else if(LanguageController.language == LanguageController.langEnum.Ko)
+		else if(LanguageController.language == LanguageController.langEnum.Korean)
 			fontName = "KOR";		
-		else if(LanguageController.language == LanguageController.langEnum.Zhcn)
+		else if(LanguageController.language == LanguageController.langEnum.SimplifiedChinese)
 			fontName = "CHI";
-		else if(LanguageController.language == LanguageController.langEnum.Ru)
+		else if(LanguageController.language == LanguageController.langEnum.Russian)
 			fontName = "RUS";
 		else 
 			fontName = "VOGUB";
@@ -129,7 +129,7 @@ public class Tutorial : MonoBehaviour {
 		GUI.skin = mySkin;
 	
 		if(state == State.On) {
-			if(GUI.Button(tRect, string.Empty, "skip") || GUI.Button(tRect, LanguageController.__("Skip"))) {// skip
+			if(GUI.Button(tRect, string.Empty, "skip") || GUI.Button(tRect, LanguageController.Translate("Skip"))) {// skip
 				// Skip does nothing before the first item is shown. Once one is shown, its layer
 				// goes back to its own before switching off.
 				if(_counter > 0) {
@@ -221,12 +221,12 @@ public class Tutorial : MonoBehaviour {
 	
 	private void FontSize() {
 		mySkin.button.font = mySkin.FindStyle(MenuWindow.style).font;
-		if(LanguageController.language == LanguageController.langEnum.Ru ||
-		   LanguageController.language == LanguageController.langEnum.Nl ||
-		   LanguageController.language == LanguageController.langEnum.De ||
-		   LanguageController.language == LanguageController.langEnum.Ko ||
-		   LanguageController.language == LanguageController.langEnum.Ja ||
-		   LanguageController.language == LanguageController.langEnum.Fr 
+		if(LanguageController.language == LanguageController.langEnum.Russian ||
+		   LanguageController.language == LanguageController.langEnum.Dutch ||
+		   LanguageController.language == LanguageController.langEnum.German ||
+		   LanguageController.language == LanguageController.langEnum.Korean ||
+		   LanguageController.language == LanguageController.langEnum.Japanese ||
+		   LanguageController.language == LanguageController.langEnum.French 
 		) 
 		{
 			if(MenuWindow.style == "1536")
@@ -264,7 +264,7 @@ public class Tutorial : MonoBehaviour {
 		_saveLaer = items[_counter].gameObject.layer;
 		SetLaer(items[_counter].gameObject, _tutorialLaer);
 	
-		_textField.guiText.text = LanguageController.__(texts[_counter]);
+		_textField.guiText.text = LanguageController.Translate(texts[_counter]);
 		
 		SmoothFollow2D.tempTarget = items[_counter];
 		

@@ -34,19 +34,19 @@ public class WinWindow : MonoBehaviour {
 	
 	void Start () {
 		
-		if(LanguageController.language == LanguageController.langEnum.Ja)
+		if(LanguageController.language == LanguageController.langEnum.Japanese)
 		{
 			fontName = "JAP";
 		}
-		else if(LanguageController.language == LanguageController.langEnum.Ko)
+		else if(LanguageController.language == LanguageController.langEnum.Korean)
 		{
 			fontName = "KOR";
 		}
-		else if(LanguageController.language == LanguageController.langEnum.Zhcn)
+		else if(LanguageController.language == LanguageController.langEnum.SimplifiedChinese)
 		{
 			fontName = "CHI";
 		}
-		else if(LanguageController.language == LanguageController.langEnum.Ru)
+		else if(LanguageController.language == LanguageController.langEnum.Russian)
 		{
 			fontName = "RUS";
 		}
@@ -213,7 +213,7 @@ public class WinWindow : MonoBehaviour {
 
         // Japanese, Korean and Chinese never use the 640 or 1536 sizes. The widest screens fall
         // back to 768, and every other width falls back to 320.
-        if (LanguageController.language == LanguageController.langEnum.Ko || LanguageController.language == LanguageController.langEnum.Zhcn || LanguageController.language == LanguageController.langEnum.Ja) {
+        if (LanguageController.language == LanguageController.langEnum.Korean || LanguageController.language == LanguageController.langEnum.SimplifiedChinese || LanguageController.language == LanguageController.langEnum.Japanese) {
 			if(style == "1536")
 			{
 				style = "768";
@@ -460,11 +460,11 @@ public class WinWindow : MonoBehaviour {
 				
 				GUI.DrawTexture(r_win, t_win);
 				
-				GUI.Button(r_text, LanguageController.__("Score") + ": " + Camera.main.GetComponent<Scores>().totalScore.ToString(), style);
+				GUI.Button(r_text, LanguageController.Translate("Score") + ": " + Camera.main.GetComponent<Scores>().totalScore.ToString(), style);
 				// Shows time as MM.SS with zero padding, using truncated whole seconds. For
 				// example, levelTime 125.7 gives 2 minutes and 5 seconds, shown as "02.05".
 				// Minutes above 99 print as three digits.
-				GUI.Button(r_time, LanguageController.__("Time") + ": " + ((int)levelTime/60 < 10 ? "0" : string.Empty) + ((int)levelTime/60).ToString() + "." + (((int)(levelTime - ((int)levelTime/60)*60)) < 10 ? "0" : string.Empty) + ((int)(levelTime - ((int)levelTime/60)*60)).ToString(), "time_" + style);
+				GUI.Button(r_time, LanguageController.Translate("Time") + ": " + ((int)levelTime/60 < 10 ? "0" : string.Empty) + ((int)levelTime/60).ToString() + "." + (((int)(levelTime - ((int)levelTime/60)*60)) < 10 ? "0" : string.Empty) + ((int)(levelTime - ((int)levelTime/60)*60)).ToString(), "time_" + style);
 			}
 			else
 			{
@@ -674,8 +674,8 @@ public class WinWindow : MonoBehaviour {
 				
 				GUI.DrawTexture(r_win_col, t_win);
 				
-				GUI.Button(r_text_col, LanguageController.__("Score") + ": " + Camera.main.GetComponent<Scores>().totalScore.ToString(), style);
-				GUI.Button(r_time_col, LanguageController.__("Time") + ": " + ((int)levelTime/60 < 10 ? "0" : string.Empty) + ((int)levelTime/60).ToString() + "." + (((int)(levelTime - ((int)levelTime/60)*60)) < 10 ? "0" : string.Empty) + ((int)(levelTime - ((int)levelTime/60)*60)).ToString(), "time_" + style);
+				GUI.Button(r_text_col, LanguageController.Translate("Score") + ": " + Camera.main.GetComponent<Scores>().totalScore.ToString(), style);
+				GUI.Button(r_time_col, LanguageController.Translate("Time") + ": " + ((int)levelTime/60 < 10 ? "0" : string.Empty) + ((int)levelTime/60).ToString() + "." + (((int)(levelTime - ((int)levelTime/60)*60)) < 10 ? "0" : string.Empty) + ((int)(levelTime - ((int)levelTime/60)*60)).ToString(), "time_" + style);
 			}
 			else
 			{
