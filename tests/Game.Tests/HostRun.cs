@@ -9,7 +9,7 @@ using System.Linq;
 /// Runs the start command's program (host) as a player would: a fresh process with its own data
 /// folder, typed commands on standard input, and what it printed read back.
 /// </summary>
-public sealed class HostRun
+public sealed partial class HostRun
 {
 	public readonly string Data;
 	public string Output { get; private set; } = "";
