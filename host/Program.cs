@@ -4,13 +4,15 @@
 //   key NAME             a KeyCode name (Escape, Q, W, E) down for one frame
 //   wait N               N frames
 //   screen               the loaded scene, the visible texts, the clickable objects and the GUI drawn
-//   send OBJECT METHOD ARG   a native plugin's message to a GameObject by name
+//   send OBJECT METHOD ARG   a native plugin's message to a GameObject by name ("quoted" if it
+//                        holds a space); it stands in for the ad and rating plugins
 //   quit                 ends the program as closing the app would
 // Settings: --data DIR (Application.persistentDataPath), --language NAME (a SystemLanguage),
 // --server DIR (the folder that stands for the download server).
 using System;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 static class Program
@@ -81,8 +83,11 @@ static class Program
 				Screen();
 				break;
 			case "send":
-				if (!Player.SendMessage(words[1], words[2], words.Length > 3 ? words[3] : ""))
-					Console.WriteLine("no object " + words[1]);
+				Match send = Regex.Match(line, "^send +(?:\"([^\"]+)\"|(\\S+)) +(\\S+) *(.*)$");
+				if (!send.Success) throw new FormatException();
+				string name = send.Groups[1].Value + send.Groups[2].Value;
+				if (!Player.SendMessage(name, send.Groups[3].Value, send.Groups[4].Value))
+					Console.WriteLine("no object " + name);
 				break;
 			case "quit":
 				Application.Quit();
