@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The menu scene (57) run in this process, as the host runs it.</summary>
+public static class MenuScene
+{
+	/// <summary>A first start of the menu scene with a new data folder, as the host boots it.</summary>
+	public static void Boot(SystemLanguage language = SystemLanguage.English)
+	{
+		string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(data);
+		Player.PersistentDataPath = data;
+		Player.Language = language;
+		GlobalDataKeeper.isFirstLaunch = true;
+		GlobalDataKeeper.language = LanguageController.langEnum.None;
+		GlobalDataKeeper.isCursor = true;
+		Player.SceneBuilder = Scenes.Build;
+		Player.Load(57);
+		Player.Frame();
+		// The switches as a new process has them (other tests in this process may have turned them off).
+		SoundController.SoundSwitch = true;
+		if (!SoundController.MusicSwitch) SoundController.MusicSwitch = true;
+	}
+
+	/// <summary>A press and, next frame, a release at screen pixel x,y, as the host's click.</summary>
+	public static void Click(float x, float y)
+	{
+		Player.MouseMove(x, y);
+		Player.MouseDown(0);
+		Player.Frame();
+		Player.MouseUp(0);
+		Player.Frame();
+	}
+}
+
+/// <summary>The Options window over the main menu (window 2): its sliders and switches, and the save.</summary>
+[Collection("statics")]
+public class OptionsTests
+{
+	static SoundController Sound { get { return GameObject.Find("Common").GetComponent<SoundController>(); } }
+	static AudioSource Theme { get { return Sound.music[(int)SoundController.musicName.mainGame]; } }
+
+	[Fact]
+	public void TheMusicAndSoundSwitchesStopAndPlayTheSources()
+	{
+		MenuScene.Boot();
+		Player.Load(57);
+		Player.Frame();
+		Assert.True(Theme.isPlaying);
+		AudioSource click = Sound.sound[(int)SoundController.soundName.click];
+		SoundController.SoundPlay(SoundController.soundName.click);
+		Assert.True(click.isPlaying);
+
+		SoundController.MusicSwitch = false;
+		SoundController.SoundSwitch = false;
+		Assert.False(Theme.isPlaying);
+		Assert.False(click.isPlaying);
+		SoundController.SoundPlay(SoundController.soundName.click);
+		Assert.False(click.isPlaying);
+
+		SoundController.MusicSwitch = true;
+		SoundController.SoundSwitch = true;
+		Assert.True(Theme.isPlaying);
+	}
+
+	[Fact]
+	public void TheSlidersSetTheVolumes()
+	{
+		MenuScene.Boot();
+		AudioSource click = Sound.sound[(int)SoundController.soundName.click];
+		click.Play();
+		MenuScene.Click(937, 690);
+		MenuScene.Click(650, 510);
+		MenuScene.Click(500, 440);
+
+		Assert.Equal(0.95f, GlobalDataKeeper.soundValue, 3);
+		Assert.Equal(0.95f, click.Volume, 3);
+		Assert.Equal(0.2f, GlobalDataKeeper.musicValue, 3);
+		Assert.Equal(0.2f, Theme.Volume, 3);
+	}
+
+	[Fact]
+	public void TheCursorAndWindowModeBoxesSwitchTheScreen()
+	{
+		MenuScene.Boot();
+		Assert.False(Player.CursorShown);
+		MenuScene.Click(937, 690);
+		MenuScene.Click(735, 225);
+		Assert.False(GlobalDataKeeper.isCursor);
+		Assert.True(Player.CursorShown);
+		MenuScene.Click(735, 325);
+		Assert.False(Screen.fullScreen);
+		MenuScene.Click(735, 275);
+		Assert.True(Screen.fullScreen);
+		MenuScene.Click(735, 225);
+		Assert.True(GlobalDataKeeper.isCursor);
+		Assert.False(Player.CursorShown);
+	}
+
+	[Fact]
+	public void TheVolumesAreThereAfterARestart()
+	{
+		HostRun host = new HostRun();
+		host.Run("--scene 57", "wait 5", "click 937 690", "click 650 510", "click 500 440", "quit");
+		string save = File.ReadAllText(host.SaveFile);
+		Assert.Contains("sound=\"true\" music=\"true\"", save);
+		Assert.Contains("soundValue=\"0.95\" musicValue=\"0.2\"", save);
+
+		host.Run("--scene 57", "wait 5", "click 937 690", "screen", "quit");
+		HostRun.Screen options = host.Screens[0];
+		Assert.Contains("object \"image(Clone)\" 645 497 10 26", options.Lines);
+		Assert.Contains("object \"image(Clone)\" 495 427 10 26", options.Lines);
+		Assert.DoesNotContain("[error]", host.Errors);
+	}
+}
