@@ -546,7 +546,8 @@ public class LevelSelect : BaseWindow {
 		}
 		else
 			_innerWindow[0].texts[6].Text = GlobalDataKeeper.energyAmount.ToString() + "/" + energyLevel[stageNum + 1].ToString();
-		((LevelSelectStage)_innerWindow[1]).Refresh();
+		((LevelSelectInner)_innerWindow[0]).texts[3].Text = stageNames[stageNum];
+		ChangeLevels();
 		Refresh();
 	}
 	

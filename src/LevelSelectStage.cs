@@ -76,8 +76,8 @@ public class LevelSelectStage : BaseWindow
         if (parent.curPoint > 3)
             parent.curPoint = 0;
         
-        // The stage is opened when total energy reaches its threshold; LevelClick does nothing
-        // until then.
+        // The stage is opened when total energy reaches its threshold; until then LevelClick
+        // offers the shop instead.
         if (GlobalDataKeeper.energyAmount >= LevelSelect.energyLevel[parent.curPoint])
             stageOpened = true;
         
@@ -196,6 +196,7 @@ public class LevelSelectStage : BaseWindow
     
     public void LevelClick()
     {
+        OpenShop();
         if (!stageOpened)
             return;
         // Level numbers start at 1: stage 2 with button 4 gives 12*2+1+4 = 29, assuming btnNum is
