@@ -139,9 +139,9 @@ public class MenuController : MonoBehaviour
 			
 			if (change)
 			{
-                // Indices below levelStatus.Length are ordinary levels. Higher ones belong to
-                // collections, so with 40 levels a lastLevel of 43 opens collection level 3.
-                if (GlobalDataKeeper.lastLevel < GlobalDataKeeper.levelStatus.Length)
+                // Indices below 48 are the ordinary levels of the four floors. Higher ones belong
+                // to the bonus levels of collections, so a lastLevel of 51 opens collection level 3.
+                if (GlobalDataKeeper.lastLevel < 48)
                 {
 					MainMenu.first = false;
                     currentWindow = 1;
@@ -152,22 +152,23 @@ public class MenuController : MonoBehaviour
 	                    newGame = false;
 	                    ((LevelSelect)_windows[currentWindow]).MoveToStage(0);
 	                }
-	                // Achievement 19 is raised only when 15 to 18 are all gathered. Checking that
-	                // it is not yet gathered keeps it from being raised again on every return.
+	                // Achievement 19 (a goal of 4, one per floor) is raised in full only when 15 to
+	                // 18 are all gathered. Checking that it is not yet gathered keeps it from being
+	                // raised again on every return.
 	                if (GlobalDataKeeper.achievments[15].gathered &&
 	                    GlobalDataKeeper.achievments[16].gathered &&
 	                    GlobalDataKeeper.achievments[17].gathered &&
 	                    GlobalDataKeeper.achievments[18].gathered &&
 	                    !GlobalDataKeeper.achievments[19].gathered)
 	                {
-	                    GlobalDataKeeper.RiseAchievmentProgress(19, 1);
+	                    GlobalDataKeeper.RiseAchievmentProgress(19, 4);
 	                }
                 }
                 else
                 {
                     currentWindow = 5;
                     ChangeWindow(currentWindow);
-                    ((Collections)_windows[currentWindow]).MoveToLevel(GlobalDataKeeper.lastLevel-GlobalDataKeeper.levelStatus.Length);
+                    ((Collections)_windows[currentWindow]).MoveToLevel(GlobalDataKeeper.lastLevel-48);
                 }
             }
 			else

@@ -20,6 +20,7 @@ public static class MenuScene
 		GlobalDataKeeper.fileNameXML = Path.Combine(folder, "SaveMeFull.xml");
 		GlobalDataKeeper.language = LanguageController.langEnum.None;
 		GlobalDataKeeper.isStarted = true;
+		SoundController.SoundSwitch = true;
 		GlobalDataKeeper.init();
 		GlobalDataKeeper.energyAmount = energy;
 		levels.CopyTo(GlobalDataKeeper.levelStatus, 0);
