@@ -89,4 +89,21 @@ public class LevelSelectTests
 		Assert.Equal(10, XMLSaver<SavedInfo>.Load(host.SaveFile).enegyAmount);
 		Assert.DoesNotContain("[error]", host.Errors);
 	}
+
+	[Fact]
+	public void DraggingTheShopTurnsToTheOtherPacksNamesAndDescriptions()
+	{
+		MenuScene.Start(MenuScene.Save(10, firstFloor));
+		MenuScene.Click(509, 153);
+		MenuScene.Click(511, 538);
+		MenuScene.Click(390, 297);
+		MenuScene.Drag(300, 400, 700, 400);
+		MenuScene.Wait(30);
+		Assert.Equal(new Vector2(559, 570), MenuScene.At("Purchase a bulb with magic energy clots"));
+		MenuScene.Drag(700, 400, 300, 400);
+		MenuScene.Wait(30);
+		Assert.NotNull(MenuScene.At("Purchase a tank with magic energy clots"));
+		Assert.Null(MenuScene.At("Purchase a bulb with magic energy clots"));
+		Assert.Empty(Player.Errors);
+	}
 }
