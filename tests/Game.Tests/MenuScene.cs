@@ -42,6 +42,24 @@ public static class MenuScene
 		Wait(10);
 	}
 
+	/// <summary>A first start of the menu scene with a new data folder, as the host boots it.</summary>
+	public static void Boot(SystemLanguage language = SystemLanguage.English)
+	{
+		string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(data);
+		Player.PersistentDataPath = data;
+		Player.Language = language;
+		GlobalDataKeeper.isFirstLaunch = true;
+		GlobalDataKeeper.language = LanguageController.langEnum.None;
+		GlobalDataKeeper.isCursor = true;
+		Player.SceneBuilder = Scenes.Build;
+		Player.Load(57);
+		Player.Frame();
+		// The switches as a new process has them (other tests in this process may have turned them off).
+		SoundController.SoundSwitch = true;
+		if (!SoundController.MusicSwitch) SoundController.MusicSwitch = true;
+	}
+
 	/// <summary>A press and, next frame, a release at screen pixel x,y, as the host's click.</summary>
 	public static void Click(float x, float y)
 	{
