@@ -147,9 +147,9 @@ public class MenuController : MonoBehaviour
                     currentWindow = 1;
                     ChangeWindow(currentWindow);
 	                ((LevelSelect)_windows[currentWindow]).CheckOpened();
-	                if (newGame)
+	                if (MainMenu.newGame)
 	                {
-	                    newGame = false;
+	                    MainMenu.newGame = false;
 	                    ((LevelSelect)_windows[currentWindow]).MoveToStage(0);
 	                }
 	                // Achievement 19 is raised only when 15 to 18 are all gathered. Checking that

@@ -88,13 +88,15 @@ public class Nag : BaseWindow {
 		Rect[] activeImages = new Rect[] { CommonInterface.textureDict["button_active_corner"], CommonInterface.textureDict["button_active_centr"] };
 		Rect[] activeClickImages = new Rect[] { CommonInterface.textureDict["button_active_corner_click"], CommonInterface.textureDict["button_active_centr_click"] };
 		Rect[] notActiveImages = new Rect[] { CommonInterface.textureDict["button_not_active_corner"], CommonInterface.textureDict["button_not_active_centr"] };
-		Rect[,] rects = new Rect[3, 2];
+		Rect[,] rects = new Rect[4, 2];
 		rects[0, 0] = activeImages[0];
 		rects[0, 1] = activeImages[1];
 		rects[1, 0] = activeClickImages[0];
 		rects[1, 1] = activeClickImages[1];
 		rects[2, 0] = notActiveImages[0];
 		rects[2, 1] = notActiveImages[1];
+		rects[3, 0] = CommonInterface.textureDict["button_corner_over"];
+		rects[3, 1] = CommonInterface.textureDict["button_centr_over"];
 		this.rubberButtons[0] = new RubberButton(NagController.mat[4], rects, new Vector3(CommonInterface.buttonsDict["buy_full"].x, CommonInterface.buttonsDict["strelka_new"].y, 11f), CommonInterface.XToPercent(526 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, MoreGames);
 
 		this.texts = new BaseText[1];

@@ -18,6 +18,7 @@ public class NagController : MonoBehaviour
     void Start()
     {
         LanguageController.language = LanguageController.langEnum.English;
+        MenuController.ChangeFont();
         delay = delayBase;
         mat = material;
         nagWindow = new Nag();

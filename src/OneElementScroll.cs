@@ -270,10 +270,10 @@ public class OneElementScroll
 
                     _speed = Vector3.zero;
 
-					if (nag)
+					if (nag && dis != 0f)
 					{
 						// In nag mode the speed is a fixed 0.05 per step with the sign of the
-						// distance; if dis is zero this divides zero by zero and gives NaN.
+						// distance; a zero distance (a tap) takes the plain step below, which is 0.
 						_speed.x = dis / Mathf.Abs(dis);
 						_speed.x *= 0.05f;
 						// On screens narrower than 1.4:1 the step is made larger; the touch path
@@ -368,7 +368,7 @@ public class OneElementScroll
 
                     _speed = Vector3.zero;
 
-					if (nag)
+					if (nag && dis != 0f)
 					{
 						_speed.x = dis / Mathf.Abs(dis);
 						_speed.x *= 0.05f;
