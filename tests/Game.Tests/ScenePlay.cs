@@ -1,0 +1,32 @@
+using System.IO;
+using UnityEngine;
+
+/// <summary>Drives the host's scenes in this process, for tests that place or read the game's statics.</summary>
+static class ScenePlay
+{
+	/// <summary>Loads a scene as the host does, in English with the save folder given, and runs its first frames.</summary>
+	public static void Start(int scene, string data)
+	{
+		GlobalDataKeeper.language = LanguageController.langEnum.English;
+		Directory.CreateDirectory(data);
+		Player.PersistentDataPath = data;
+		Player.SceneBuilder = Scenes.Build;
+		Player.Load(scene);
+		Frames(3);
+	}
+
+	public static void Frames(int n)
+	{
+		for (; n > 0; n--) Player.Frame();
+	}
+
+	/// <summary>A press and, next frame, a release at a screen pixel, as the host's click.</summary>
+	public static void Click(float x, float y)
+	{
+		Player.MouseMove(x, y);
+		Player.MouseDown(0);
+		Player.Frame();
+		Player.MouseUp(0);
+		Player.Frame();
+	}
+}
