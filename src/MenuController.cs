@@ -147,9 +147,9 @@ public class MenuController : MonoBehaviour
                     currentWindow = 1;
                     ChangeWindow(currentWindow);
 	                ((LevelSelect)_windows[currentWindow]).CheckOpened();
-	                if (newGame)
+	                if (MainMenu.newGame)
 	                {
-	                    newGame = false;
+	                    MainMenu.newGame = false;
 	                    ((LevelSelect)_windows[currentWindow]).MoveToStage(0);
 	                }
 	                // Achievement 19 (a goal of 4, one per floor) is raised in full only when 15 to
