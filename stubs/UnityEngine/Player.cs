@@ -48,6 +48,9 @@ namespace UnityEngine
 			Screen.h = height;
 		}
 
+		/// <summary>As a new process starts: no scene, time at zero, the engine's defaults (for in-process tests).</summary>
+		public static void Reset() { Runtime.Reset(); }
+
 		/// <summary>Loads scene level now, as the player does at start.</summary>
 		public static void Load(int level) { Runtime.Load(level, false); }
 

@@ -277,6 +277,31 @@ namespace UnityEngine
 			toWake.Clear();
 		}
 
+		/// <summary>A new run: an empty scene, time at zero, nothing queued, the engine's defaults.</summary>
+		internal static void Reset()
+		{
+			foreach (GameObject go in scene.ToArray()) { go.destroyed = true; foreach (Component c in go.components) c.destroyed = true; }
+			scene.Clear();
+			loads.Clear(); downloads.Clear(); destroyQueue.Clear(); coroutines.Clear(); toWake.Clear();
+			contacts = new Dictionary<Pair, bool>();
+			logs.Clear(); errors.Clear(); drawn.Clear();
+			time = deltaTime = realTime = 0f;
+			frameCount = 0;
+			loadedLevel = -1;
+			quitting = quit = false;
+			listenerVolume = 1f;
+			language = SystemLanguage.English;
+			Time.timeScale = 1f;
+			Physics.gravity = new Vector3(0f, -9.81f, 0f);
+			Input.mouse = Vector3.zero;
+			for (int i = 0; i < 3; i++) Input.held[i] = Input.down[i] = Input.up[i] = false;
+			Input.keysDown.Clear(); Input.axes.Clear();
+			Input.touchList = new Touch[0];
+			Screen.w = 1024; Screen.h = 768; Screen.cursor = true; Screen.fullScreen = true;
+			GUI.skin = null;
+			GUI.color = Color.white;
+		}
+
 		// ---- the player loop ----
 
 		internal static void Frame()

@@ -17,7 +17,7 @@ public class EditorAttachedTests
 	/// <summary>Loads scene level, built by build; other scenes load empty.</summary>
 	void Open(int level, Action build)
 	{
-		Time.timeScale = 1f;
+		Fresh.Run(Path.GetTempPath());
 		Player.SceneBuilder = i =>
 		{
 			built.Add(i);
@@ -163,12 +163,12 @@ public class EditorAttachedTests
 	public void AudioSwitchFollowsTheSoundAndMusicSwitches()
 	{
 		AudioSource click = null, theme = null;
-		GlobalDataKeeper.soundValue = 0.3f;
-		GlobalDataKeeper.musicValue = 0.6f;
-		SoundController.SoundSwitch = false;
-		SoundController.MusicSwitch = false;
 		Open(57, () =>
 		{
+			GlobalDataKeeper.soundValue = 0.3f;
+			GlobalDataKeeper.musicValue = 0.6f;
+			SoundController.SoundSwitch = false;
+			SoundController.MusicSwitch = false;
 			GameObject go = new GameObject("Click");
 			click = go.AddComponent<AudioSource>();
 			go.AddComponent<AudioSwitch>().type = AudioSwitch.typeEnum.sound;

@@ -32,12 +32,7 @@ public static class MenuScene
 	/// <summary>Starts the game at the menu scene on the folder's save, as a first launch.</summary>
 	public static void Start(string folder)
 	{
-		GlobalDataKeeper.isFirstLaunch = true;
-		GlobalDataKeeper.lastLevel = 0;
-		LevelSelect.levelLoading = false;
-		Player.Errors.Clear();
-		Player.PersistentDataPath = folder;
-		Player.SceneBuilder = Scenes.Build;
+		Fresh.Run(folder);
 		Player.Load(57);
 		Wait(10);
 	}
@@ -47,17 +42,10 @@ public static class MenuScene
 	{
 		string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(data);
-		Player.PersistentDataPath = data;
+		Fresh.Run(data);
 		Player.Language = language;
-		GlobalDataKeeper.isFirstLaunch = true;
-		GlobalDataKeeper.language = LanguageController.langEnum.None;
-		GlobalDataKeeper.isCursor = true;
-		Player.SceneBuilder = Scenes.Build;
 		Player.Load(57);
 		Player.Frame();
-		// The switches as a new process has them (other tests in this process may have turned them off).
-		SoundController.SoundSwitch = true;
-		if (!SoundController.MusicSwitch) SoundController.MusicSwitch = true;
 	}
 
 	/// <summary>A press and, next frame, a release at screen pixel x,y, as the host's click.</summary>

@@ -34,6 +34,7 @@ public class WinWindowRatingTests
 	[Fact]
 	public void RatingFromTheWinWindowIsSavedAtOnce()
 	{
+		Fresh.Run(Path.GetTempPath());
 		GlobalDataKeeper.fileNameXML = Path.Combine(Path.GetTempPath(), "save-" + Guid.NewGuid().ToString("N") + ".xml");
 		GlobalDataKeeper.init();
 		GlobalDataKeeper.isRated = false;

@@ -7,10 +7,9 @@ static class ScenePlay
 	/// <summary>Loads a scene as the host does, in English with the save folder given, and runs its first frames.</summary>
 	public static void Start(int scene, string data)
 	{
-		GlobalDataKeeper.language = LanguageController.langEnum.English;
 		Directory.CreateDirectory(data);
-		Player.PersistentDataPath = data;
-		Player.SceneBuilder = Scenes.Build;
+		Fresh.Run(data);
+		GlobalDataKeeper.language = LanguageController.langEnum.English;
 		Player.Load(scene);
 		Frames(3);
 	}
