@@ -323,10 +323,11 @@ public partial class Hero : MonoBehaviour {
 
     void ParticleControll(bool flag) {
         // Compares only the first effect's state, so all effects are assumed to always be toggled
-        // together.
-        if (_quantityFx[(int)type] == 0 || _fx[0].particleEmitter.emit == flag)
+        // together. Counts this hero's own effects: in the frame a form change replaces it, the
+        // static type already names the new form.
+        if (_fx.Length == 0 || _fx[0].particleEmitter.emit == flag)
             return;
-        for (int i = 0; i < _quantityFx[(int)type]; i++) //все эффекты падают
+        for (int i = 0; i < _fx.Length; i++) //все эффекты падают
             _fx[i].particleEmitter.emit = flag;
     }
 

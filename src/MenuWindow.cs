@@ -217,12 +217,12 @@ public class MenuWindow : MonoBehaviour
                 // A negative status is raised to 0 before moving on.
                 if (GlobalDataKeeper.levelStatus[(Application.loadedLevel)] < 0)
                     GlobalDataKeeper.levelStatus[Application.loadedLevel] = 0;
-                // Within a block of 12 the next scene loads; on a multiple of 12, level selection
-                // loads only if there is enough energy for the block at loadedLevel / 12, else
-                // nothing loads but the data is still saved.
-                if (Application.loadedLevel % 12 != 0)
+                // Within a block of 12 the next scene loads; on a multiple of 12 it loads only if
+                // there is enough energy for the block at loadedLevel / 12, else level selection
+                // loads, as WinWindow's skip does.
+                if (Application.loadedLevel % 12 != 0 || GlobalDataKeeper.energyAmount >= LevelSelect.energyLevel[Application.loadedLevel / 12])
                     Application.LoadLevel(Application.loadedLevel + 1);
-                else if (GlobalDataKeeper.energyAmount >= LevelSelect.energyLevel[Application.loadedLevel / 12])
+                else
                 {
                     GlobalDataKeeper.lastLevel = Application.loadedLevel - 1;
                     Application.LoadLevel(59);

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the immediate-mode GUI. Calls record what they draw in the frame
-// (Player.Drawn); a Button answers a mouse release inside its rect (y counts from the top).
+// (Player.Drawn); a Button answers a mouse release inside its rect (y counts from the top), and
+// a window, drawn on top, keeps the clicks inside it for its own controls.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -88,8 +89,9 @@ namespace UnityEngine
 			Runtime.Draw("window", clientRect, text, style.name);
 			Vector2 saved = Runtime.guiOffset;
 			Runtime.guiOffset = new Vector2(saved.x + clientRect.x, saved.y + clientRect.y);
+			Runtime.inWindow = true;
 			try { func(id); }
-			finally { Runtime.guiOffset = saved; }
+			finally { Runtime.guiOffset = saved; Runtime.inWindow = false; }
 			return clientRect;
 		}
 	}

@@ -24,6 +24,8 @@ namespace UnityEngine
 		internal static Action<int> builder;
 
 		static bool building, clickUsed;
+		internal static bool inWindow;
+		static readonly List<Rect> windows = new List<Rect>();
 		static readonly List<MonoBehaviour> toWake = new List<MonoBehaviour>();
 		static readonly List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		static readonly List<KeyValuePair<MonoBehaviour, IEnumerator>> coroutines = new List<KeyValuePair<MonoBehaviour, IEnumerator>>();
@@ -232,10 +234,11 @@ namespace UnityEngine
 			c.destroyed = true;
 		}
 
+		/// <summary>A script switched off while its scene is built wakes with the others, after the build.</summary>
 		internal static void EnabledChanged(Behaviour b)
 		{
 			MonoBehaviour mb = b as MonoBehaviour;
-			if (mb == null || mb.isAsset || !mb.owner.ActiveInHierarchy) return;
+			if (mb == null || mb.isAsset || !mb.owner.ActiveInHierarchy || (building && !mb.awoken)) return;
 			if (!mb.awoken) Wake(mb);
 			else Send(mb, b.enabled ? "OnEnable" : "OnDisable");
 		}
@@ -306,6 +309,8 @@ namespace UnityEngine
 				if (w.Step()) downloads.Remove(w);
 			PhysicsStep();
 			Dispatch("LateUpdate");
+			windows.Clear();
+			foreach (Player.Drawing d in drawn) if (d.Kind == "window") windows.Add(d.Rect);
 			drawn.Clear();
 			guiOffset = Vector2.zero;
 			clickUsed = false;
@@ -349,11 +354,13 @@ namespace UnityEngine
 			drawn.Add(new Player.Drawing(kind, new Rect(r.x + guiOffset.x, r.y + guiOffset.y, r.width, r.height), text, style));
 		}
 
+		/// <summary>A window is on top: a click inside one (as drawn last frame) is for its controls only.</summary>
 		internal static bool GuiClick(Rect r)
 		{
 			if (clickUsed || !Input.up[0]) return false;
 			Rect at = new Rect(r.x + guiOffset.x, r.y + guiOffset.y, r.width, r.height);
-			if (!at.Contains(new Vector2(Input.mouse.x, Screen.height - Input.mouse.y))) return false;
+			Vector2 point = new Vector2(Input.mouse.x, Screen.height - Input.mouse.y);
+			if (!at.Contains(point) || (!inWindow && windows.Exists(w => w.Contains(point)))) return false;
 			clickUsed = true;
 			return true;
 		}
