@@ -18,13 +18,8 @@ public class LevelTests
 	/// <summary>Starts level n with a new data folder, as a new run does, and runs the frames; no script may throw.</summary>
 	void Start(int level, int frames)
 	{
-		Player.PersistentDataPath = Directory.CreateTempSubdirectory("level-tests").FullName;
-		Player.SceneBuilder = Scenes.Build;
-		GlobalDataKeeper.levelStatus = null;
-		Pause.IsPaused = false;
-		Time.timeScale = 1f;
-		SoundController.SoundSwitch = true;
-		errors = Player.Errors.Count;
+		Fresh.Run(Directory.CreateTempSubdirectory("level-tests").FullName);
+		errors = 0;
 		Player.Load(level);
 		Run(frames);
 	}
