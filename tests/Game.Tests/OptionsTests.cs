@@ -10,27 +10,33 @@ public class OptionsTests
 	static SoundController Sound { get { return GameObject.Find("Common").GetComponent<SoundController>(); } }
 	static AudioSource Theme { get { return Sound.music[(int)SoundController.musicName.mainGame]; } }
 
+	/// <summary>The switches are the pause menu's (the Options window has none): its buttons stop and play the sources.</summary>
 	[Fact]
-	public void TheMusicAndSoundSwitchesStopAndPlayTheSources()
+	public void ThePauseMenusMusicAndSoundSwitchesStopAndPlayTheSources()
 	{
-		MenuScene.Boot();
-		Player.Load(57);
-		Player.Frame();
+		ScenePlay.Start(1, new HostRun().Data);
+		ScenePlay.Frames(30);
 		Assert.True(Theme.isPlaying);
 		AudioSource click = Sound.sound[(int)SoundController.soundName.click];
 		SoundController.SoundPlay(SoundController.soundName.click);
-		Assert.True(click.isPlaying);
+		Player.KeyDown(KeyCode.Escape);
+		ScenePlay.Frames(2);
 
-		SoundController.MusicSwitch = false;
-		SoundController.SoundSwitch = false;
+		ScenePlay.Click(433, 184);
+		ScenePlay.Click(591, 184);
+		ScenePlay.Frames(1);
+		Assert.False(SoundController.SoundSwitch);
+		Assert.False(SoundController.MusicSwitch);
 		Assert.False(Theme.isPlaying);
 		Assert.False(click.isPlaying);
-		SoundController.SoundPlay(SoundController.soundName.click);
-		Assert.False(click.isPlaying);
+		Assert.Contains(Player.Drawn, d => d.Style == "music_Off");
 
-		SoundController.MusicSwitch = true;
-		SoundController.SoundSwitch = true;
+		ScenePlay.Click(591, 184);
+		ScenePlay.Frames(1);
+		Assert.True(SoundController.MusicSwitch);
 		Assert.True(Theme.isPlaying);
+		Assert.Contains(Player.Drawn, d => d.Style == "music_On");
+		Assert.Empty(Player.Errors);
 	}
 
 	[Fact]
