@@ -2,9 +2,9 @@
 // layout is a shaft in the plane z = 26 (where StartPoint puts the hero): walls at x = -4 and 4, the
 // floor at y = -6 and the roof at y = 6, boxes tagged CollisionPlane under one parent. The hero comes
 // out of the portal at the middle as Solid and falls through two energies and the fear trigger to the
-// floor; as Aero it rises through the curiosity trigger, the collection item and the third energy to
-// the finish under the roof. The level camera (Camera.main, orthographic, inGameOrtoCamSize high) holds
-// the HUD, the camera scripts and the pause and win windows.
+// floor; as Aero it rises through the curiosity trigger, the collection item (levels 1-48; the bonus
+// levels hold none) and the third energy to the finish under the roof. The level camera (Camera.main,
+// orthographic, inGameOrtoCamSize high) holds the HUD, the camera scripts and the pause and win windows.
 using System;
 using UnityEngine;
 
@@ -15,9 +15,9 @@ public static partial class Scenes
 
 	static partial void Level(int index)
 	{
-		if (GlobalDataKeeper.levelStatus == null) LoadSave();
 		if (Resources.Load("Prefabs/FinishPoint") == null) LevelPrefabs();
-		Common(true);
+		GameObject common = Common(true);
+		if (GlobalDataKeeper.levelStatus == null) common.AddComponent<SaveLoader>();
 
 		Transform level = new GameObject("level").transform;
 		Transform floor = Plane(level, "floor", 0f, -6f, 0f), roof = Plane(level, "roof", 0f, 6f, 0f);
@@ -29,7 +29,7 @@ public static partial class Scenes
 		Trigger("fearCollider", -3f);
 		Star("star", -4.5f);
 		Trigger("curiosityCollider", 1.5f);
-		Star(GlobalGameEnum.collectionElement.RubberDuck.ToString(), 2.5f);
+		if (index <= 48) Star(GlobalGameEnum.collectionElement.RubberDuck.ToString(), 2.5f);
 		Star("star", 3.5f);
 		UnityEngine.Object.Instantiate(Resources.Load("Prefabs/FinishPoint"), new Vector3(0f, 4.8f, levelZ), Quaternion.identity).name = "FinishPoint";
 
@@ -76,14 +76,20 @@ public static partial class Scenes
 
 	/// <summary>
 	/// A level started directly (--scene N, as the editor's Play on a level scene) finds no save
-	/// loaded: it is loaded as the menu's first Awake loads it, in the language the save keeps
-	/// (English while it keeps none).
+	/// loaded: it is loaded as the menu's first Awake loads it, on waking after Common's scripts
+	/// and before the level's, in the language the save keeps (English while it keeps none), with
+	/// that language's fonts.
 	/// </summary>
-	static void LoadSave()
+	sealed class SaveLoader : MonoBehaviour
 	{
-		GlobalDataKeeper.fileNameXML = Application.persistentDataPath + "/SaveMeFull.xml";
-		GlobalDataKeeper.LoadXML();
-		LanguageController.language = GlobalDataKeeper.language == LanguageController.langEnum.None ? LanguageController.langEnum.English : GlobalDataKeeper.language;
+		void Awake()
+		{
+			GlobalDataKeeper.fileNameXML = Application.persistentDataPath + "/SaveMeFull.xml";
+			GlobalDataKeeper.LoadXML();
+			GlobalDataKeeper.isFirstLaunch = false;
+			LanguageController.language = GlobalDataKeeper.language == LanguageController.langEnum.None ? LanguageController.langEnum.English : GlobalDataKeeper.language;
+			MenuController.ChangeFont();
+		}
 	}
 
 	/// <summary>The hero of each form and its death, the portal/finish and the tutorial's text.</summary>

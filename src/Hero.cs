@@ -512,5 +512,6 @@ public partial class Hero : MonoBehaviour {
         GameObject go = Instantiate(Resources.Load("Prefabs/Hero/" + type.ToString() + "Death"), transform.position, Quaternion.Euler(Vector3.zero)) as GameObject; //спавн анимации
         SmoothFollow2D.target = go.transform; //соответсвенно меняется объект слежения у камеры
         Destroy(gameObject); //удаление камня
+        Camera.main.GetComponent<WinWindow>().enabled = true; // show lose window (win stays false)
     }
 }

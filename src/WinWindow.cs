@@ -404,10 +404,10 @@ public class WinWindow : MonoBehaviour {
 					GUI.DrawTexture(r_star3_black, t_starOff);
 				}
 				
-				// In this branch the fourth star needs a non-negative levelTime, at least 3
+				// The fourth star needs time left on the clock (it stops at 0), at least 3
 				// energy, and a win. Otherwise the time text turns red. Note that the colour is
 				// written into the shared style and is never reset here.
-				if(this.gameObject.GetComponent<SelectTypeOfHero>().levelTime < 0 
+				if(this.gameObject.GetComponent<SelectTypeOfHero>().levelTime == 0 
 				   || FinishPoint.energyCollected < 3 
 				   || win == false)
 				{
@@ -619,8 +619,6 @@ public class WinWindow : MonoBehaviour {
 					GUI.DrawTexture(r_star3_col_black, t_starOff);
 				}
 				
-				// This branch tests levelTime == 0, where the other branch tests < 0. A negative
-				// levelTime still earns the fourth star here.
 				if(this.gameObject.GetComponent<SelectTypeOfHero>().levelTime == 0 || FinishPoint.energyCollected < 3 || win == false)
 				{
 					GUI.skin.FindStyle("time_" + style).normal.textColor = Color.red;

@@ -249,7 +249,7 @@ public class PauseMenuTests
 		host.Run("--scene 1", "wait 30", "key Escape", "wait 2", "click 591 344", "wait 2", "screen", "wait 300", "screen", "quit");
 		Assert.Equal(59, host.Screens[0].Scene);
 		Assert.Equal(57, host.Screens[1].Scene);
-		Assert.Contains("New game", host.Screens[1].Texts);
+		Assert.Contains("Library", host.Screens[1].Texts);
 		Assert.DoesNotContain("[error]", host.Errors);
 	}
 }
