@@ -32,6 +32,7 @@ public static partial class Scenes
 		Star(GlobalGameEnum.collectionElement.RubberDuck.ToString(), 2.5f);
 		Star("star", 3.5f);
 		UnityEngine.Object.Instantiate(Resources.Load("Prefabs/FinishPoint"), new Vector3(0f, 4.8f, levelZ), Quaternion.identity).name = "FinishPoint";
+		Devices(index);
 
 		GameObject back = new GameObject("back");
 		back.AddComponent<MeshRenderer>().material = Blank("back", 1024, 768);

@@ -69,13 +69,13 @@ public class Killer : StandardObject {
 
     void OnTriggerStay(Collider collider) {
         if (collider.gameObject.tag == "Hero" && _itWorks) {
-            // Fire and Vacuum never kill the Solid hero. Lasers kill any hero, but only while the
-            // beam object is active.
+            // Fire and Vacuum never kill the Solid hero. Acid kills any hero; lasers too, but only
+            // while the beam object is active.
             if (type == GlobalGameEnum.killerEnum.Fire || type == GlobalGameEnum.killerEnum.Vacuum) { //если пожираетель или огонёк
                 if (Hero.type != GlobalGameEnum.heroEnum.Solid)
                     collider.gameObject.GetComponent<Hero>().Death();
             } else // если лазерный луч
-                if (_laser.active)
+                if (_laser == null || _laser.active)
                     collider.gameObject.GetComponent<Hero>().Death();
         }
     }

@@ -7,7 +7,7 @@ public class Vacuum : StandardObject {
 	public float aeroPower = 2;
 	private GameObject	_target;
 	
-	private void Start() {
+	protected override void Init() {
 		_particle = new GameObject[1];
 		_particle[0] = particle;
 	}

@@ -8,7 +8,7 @@ using Xunit;
 /// builds it (no menu ran first), then driven with keys, clicks and touches, frame by frame.
 /// </summary>
 [Collection("statics")]
-public class LevelTests
+public partial class LevelTests
 {
 	const float floorRest = -5.65f; // the floor's top (-5.9) plus half the hero
 
