@@ -50,7 +50,7 @@ public static partial class Scenes
 		Clips(press, false, "pressStart", "pressOn", "pressOff");
 		press.AddComponent<Press>();
 
-		Add<SplineMotion>(Platform("platform", 84f, 2f), "type", SplineMotion.typeEnum.New, "points", new[] { new Vector2(84f, 0f), new Vector2(88f, 0f) },
+		Add<SplineMotion>(Platform("platform", 84f, 2f), "type", SplineMotion.typeEnum.New, "points", new[] { new Vector2(84f, 0f), new Vector2(88f, -2f) },
 			"time", new[] { 2f, 2f }, "delay", new[] { 0.5f, 0.5f }, "loop", true);
 		Add<RotationMotion>(Platform("rotator", 94f, 3f), "angles", new[] { 0, 30 }, "time", new[] { 2f, 2f }, "delay", new[] { 1f, 1f });
 		Add<FlipMotion>(Box("flip", 100f, 0f, 2f, 0.2f), "delay", new[] { 1f, 1f });
@@ -86,12 +86,12 @@ public static partial class Scenes
 		for (int i = 0; i < names.Length; i++) clips.AddClip(names[i], 0.5f, loop && i == 1);
 	}
 
-	/// <summary>A killer that is on for two seconds and off for two (acid always), with its effects.</summary>
+	/// <summary>A killer that is on for two seconds and off for two, with its effects.</summary>
 	static GameObject Killer(string name, float x, GlobalGameEnum.killerEnum type, params string[] effects)
 	{
 		GameObject killer = Device(name, x, 0f, 1f, 1f);
 		foreach (string effect in effects) Fx(killer, effect);
-		Add<Killer>(killer, "type", type, "time", 2f, "delay", 2f, "constantly", type == GlobalGameEnum.killerEnum.Acid);
+		Add<Killer>(killer, "type", type, "time", 2f, "delay", 2f);
 		return killer;
 	}
 

@@ -116,7 +116,10 @@ namespace UnityEngine
 			return list;
 		}
 
-		/// <summary>Texts whose renderer is on, with their screen point (from the bottom left).</summary>
+		/// <summary>
+		/// Texts whose renderer is on, with their screen point (from the bottom left); a GUIText's
+		/// position is its point in the screen's 0..1 space.
+		/// </summary>
 		public static List<KeyValuePair<string, Vector2>> VisibleTexts()
 		{
 			List<KeyValuePair<string, Vector2>> list = new List<KeyValuePair<string, Vector2>>();
@@ -125,8 +128,11 @@ namespace UnityEngine
 			{
 				TextMesh t = go.GetComponent<TextMesh>();
 				Renderer r = go.GetComponent<Renderer>();
+				GUIText g = go.GetComponent<GUIText>();
 				if (t != null && r != null && r.enabled && cam != null && !string.IsNullOrEmpty(t.text))
 					list.Add(new KeyValuePair<string, Vector2>(t.text, ToScreen(cam, go.transform.position)));
+				if (g != null && g.enabled && !string.IsNullOrEmpty(g.text))
+					list.Add(new KeyValuePair<string, Vector2>(g.text, new Vector2(go.transform.position.x * Screen.width, go.transform.position.y * Screen.height)));
 			}
 			return list;
 		}

@@ -518,11 +518,11 @@ namespace UnityEngine
 			return least;
 		}
 
-		/// <summary>Pushes the moving body out of a solid box along the shallowest axis.</summary>
+		/// <summary>Pushes the moving body out of a solid box along the shallowest axis; where neither moves (kinematic or static), no contact, as in Unity.</summary>
 		static bool Touch(Collider a, Rigidbody ra, Collider b, Rigidbody rb)
 		{
 			bool moveA = !ra.kinematic, moveB = rb != null && !rb.kinematic;
-			if (!moveA && !moveB) return Overlap(a, b) > 0f;
+			if (!moveA && !moveB) return false;
 			Bounds x = WorldBounds(a), y = WorldBounds(b);
 			int axis = -1;
 			float depth = float.PositiveInfinity;

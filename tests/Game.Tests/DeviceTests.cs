@@ -166,9 +166,9 @@ public partial class LevelTests
 		Until(() => platform.position.x > 84.1f);
 		Until(() => platform.position.x > 87.99f);
 		Assert.InRange(Hero.position.x - platform.position.x, 0.4f, 0.6f);
-		Assert.Equal(0.35f, Hero.position.y, 1);
+		Assert.InRange(Hero.position.y - platform.position.y, 0.34f, 0.36f);
 		Run(20);
-		Assert.Equal(88f, platform.position.x);
+		Assert.Equal(new Vector3(88f, -2f, 26f), platform.position);
 	}
 
 	[Fact]
