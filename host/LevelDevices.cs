@@ -13,13 +13,13 @@ public static partial class Scenes
 	{
 		devices = new GameObject("devices").transform;
 		Clips(Killer("fire", 12f, GlobalGameEnum.killerEnum.Fire, "flame1", "flame2"), true, "fire_opening", "fire_burning", "fire_close");
-		GameObject laser = Killer("laser", 18f, GlobalGameEnum.killerEnum.Laser, "Cube");
-		laser.transform.FindChild("Cube").gameObject.active = false;
+		GameObject laser = Killer("laser", 18f, GlobalGameEnum.killerEnum.Laser);
+		Child(laser, "Cube").active = false; // the beam, on once the books have opened
 		foreach (string name in new[] { "leftBook", "rightBook" })
 		{
 			GameObject book = Child(laser, name);
 			Clips(book, true, "laser_open", "laser_work", "laser_close");
-			Child(book, "fx").AddComponent<ParticleEmitter>();
+			Fx(book, "fx");
 		}
 		Killer("acid", 24f, GlobalGameEnum.killerEnum.Acid);
 		Killer("vacuumKiller", 30f, GlobalGameEnum.killerEnum.Vacuum);
