@@ -45,7 +45,7 @@ public class AchievementTests
 		for (int i = 15; i <= 18; i++) GlobalDataKeeper.achievments[i].gathered = true;
 		GlobalDataKeeper.lastLevel = 5;
 		Player.Load(57);
-		MenuScene.Wait(2);
+		ScenePlay.Frames(2);
 		Assert.Equal(1, MenuController.currentWindow);
 		Assert.True(GlobalDataKeeper.achievments[19].gathered);
 		Assert.Equal(19, GlobalDataKeeper.achQue[0]);
@@ -57,18 +57,18 @@ public class AchievementTests
 		MenuScene.Start(MenuScene.Save(0, new[] { 0 }));
 		GlobalDataKeeper.RiseAchievmentProgress(0, 1);
 		Assert.True(GameObject.Find("ach").GetComponent<AudioSource>().isPlaying);
-		MenuScene.Wait(10);
+		ScenePlay.Frames(10);
 		Assert.Contains(Player.Drawn, d => d.Kind == "label" && d.Text == "On the way home");
 		Assert.Contains(Player.Drawn, d => d.Kind == "label" && d.Text == "Achievements");
 		float fading = GUI.color.a;
-		MenuScene.Wait(20);
+		ScenePlay.Frames(20);
 		Assert.True(GUI.color.a > fading);
-		MenuScene.Wait(60);
+		ScenePlay.Frames(60);
 		Assert.True(GUI.color.a >= 1f);
-		MenuScene.Wait(50);
+		ScenePlay.Frames(50);
 		Assert.True(GUI.color.a < 1f);
 		Assert.NotEmpty(Player.Drawn);
-		MenuScene.Wait(20);
+		ScenePlay.Frames(20);
 		Assert.Empty(Player.Drawn);
 	}
 
@@ -80,25 +80,25 @@ public class AchievementTests
 		GlobalDataKeeper.achQue = new[] { 9 }.Concat(Enumerable.Range(0, 20).Where(i => i != 9)).ToArray();
 		GlobalDataKeeper.SaveXML();
 		MenuScene.Start(folder);
-		MenuScene.Click(509, 153);
-		MenuScene.Click(492, 74);
+		ScenePlay.Click(509, 153);
+		ScenePlay.Click(492, 74);
 		BaseButton[] rows = MenuController._windows[6]._innerWindow[0].buttons;
 		Assert.Equal(20, rows.Length);
 		Assert.Equal(CommonInterface.ButtonState.Normal, rows[9]._state);
 		Assert.Equal(CommonInterface.ButtonState.Lock, rows[0]._state);
-		Assert.True(MenuScene.At("Highly prized trinket").Value.y > MenuScene.At("On the way home").Value.y);
+		Assert.True(ScenePlay.At("Highly prized trinket").Value.y > ScenePlay.At("On the way home").Value.y);
 
-		float y = MenuScene.At("On the way home").Value.y;
-		MenuScene.Click(865, 214);
-		Assert.True(MenuScene.At("On the way home").Value.y > y);
-		y = MenuScene.At("On the way home").Value.y;
-		MenuScene.Drag(865, 510, 865, 400);
-		Assert.True(MenuScene.At("On the way home").Value.y > y);
-		y = MenuScene.At("On the way home").Value.y;
-		MenuScene.Drag(500, 250, 500, 400);
-		Assert.True(MenuScene.At("On the way home").Value.y > y);
+		float y = ScenePlay.At("On the way home").Value.y;
+		ScenePlay.Click(865, 214);
+		Assert.True(ScenePlay.At("On the way home").Value.y > y);
+		y = ScenePlay.At("On the way home").Value.y;
+		ScenePlay.Drag(865, 510, 865, 400);
+		Assert.True(ScenePlay.At("On the way home").Value.y > y);
+		y = ScenePlay.At("On the way home").Value.y;
+		ScenePlay.Drag(500, 250, 500, 400);
+		Assert.True(ScenePlay.At("On the way home").Value.y > y);
 
-		MenuScene.Key(KeyCode.Escape);
+		ScenePlay.Key(KeyCode.Escape);
 		Assert.Equal(1, MenuController.currentWindow);
 		Assert.Empty(Player.Errors);
 	}
@@ -107,20 +107,20 @@ public class AchievementTests
 	public void TheCollectionsWindowLightsFoundItemsAndACompleteSetLoadsItsBonusLevel()
 	{
 		MenuScene.Start(SlippersFound());
-		MenuScene.Click(509, 153);
-		MenuScene.Click(850, 74);
+		ScenePlay.Click(509, 153);
+		ScenePlay.Click(850, 74);
 		BaseButton[] items = MenuController._windows[5]._innerWindow[0].buttons;
 		Assert.Equal(new[] { 0, 3, 4, 5 }, Enumerable.Range(0, 15).Where(i => items[i]._state == CommonInterface.ButtonState.Normal));
-		Assert.NotNull(MenuScene.At("1"));
-		Assert.Null(MenuScene.At("2"));
+		Assert.NotNull(ScenePlay.At("1"));
+		Assert.Null(ScenePlay.At("2"));
 
-		MenuScene.Click(90, 76);
+		ScenePlay.Click(90, 76);
 		Assert.Equal(1, MenuController.currentWindow);
-		MenuScene.Click(850, 74);
-		MenuScene.Click(795, 510);
-		MenuScene.Wait(1);
+		ScenePlay.Click(850, 74);
+		ScenePlay.Click(795, 510);
+		ScenePlay.Frames(1);
 		Assert.Equal(59, Application.loadedLevel);
-		MenuScene.Wait(1);
+		ScenePlay.Frames(1);
 		Assert.Equal(49, Application.loadedLevel);
 		Assert.Empty(Player.Errors);
 	}
@@ -131,9 +131,9 @@ public class AchievementTests
 		MenuScene.Start(SlippersFound());
 		GlobalDataKeeper.lastLevel = 51;
 		Player.Load(57);
-		MenuScene.Wait(2);
+		ScenePlay.Frames(2);
 		Assert.Equal(5, MenuController.currentWindow);
-		Assert.NotNull(MenuScene.At("Collections"));
+		Assert.NotNull(ScenePlay.At("Collections"));
 		BaseWindow list = MenuController._windows[5]._innerWindow[0];
 		Assert.Equal(list.cluePoints[3].y, list.Position.y);
 		Assert.Empty(Player.Errors);

@@ -26,9 +26,9 @@ public class LanguageTests
 	public void AFlagSwitchesTheLanguageEverywhereAndSavesIt()
 	{
 		MenuScene.Boot();
-		MenuScene.Click(180, 78);
+		ScenePlay.Click(180, 78);
 		Assert.Equal((int)MenuController.Windows.LanguageSelect, MenuController.currentWindow);
-		MenuScene.Click(513, 358);
+		ScenePlay.Click(513, 358);
 
 		Assert.Equal(LanguageController.langEnum.Japanese, LanguageController.language);
 		Assert.Equal((int)MenuController.Windows.MainMenu, MenuController.currentWindow);
@@ -38,8 +38,8 @@ public class LanguageTests
 		Assert.Equal("オプション", MenuController._windows[2].texts[0]._textObj.GetComponent<TextMesh>().text);
 		Assert.Contains("language=\"Ja\"", File.ReadAllText(GlobalDataKeeper.fileNameXML));
 
-		MenuScene.Click(180, 78);
-		MenuScene.Click(887, 600);
+		ScenePlay.Click(180, 78);
+		ScenePlay.Click(887, 600);
 		Assert.Equal((int)MenuController.Windows.MainMenu, MenuController.currentWindow);
 		Assert.Contains("新しいゲーム", MenuTexts);
 	}

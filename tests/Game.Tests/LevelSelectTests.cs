@@ -14,28 +14,28 @@ public class LevelSelectTests
 	public void FloorsOpenByEnergyAndShowTheirNamesLevelsAndEnergyMarks()
 	{
 		MenuScene.Start(MenuScene.Save(40, firstFloor));
-		MenuScene.Click(509, 153);
+		ScenePlay.Click(509, 153);
 		LevelSelect select = (LevelSelect)MenuController._windows[1];
 		LevelSelectStage stage = (LevelSelectStage)select._innerWindow[1];
 		Assert.Equal(new[] { true, true, false, false }, select.stageStatus);
 		Assert.True(stage.stageOpened);
-		Assert.NotNull(MenuScene.At("Library"));
-		Assert.NotNull(MenuScene.At("0/48"));
-		Assert.NotNull(MenuScene.At("40/70"));
-		Assert.NotNull(MenuScene.At("13"));
-		Assert.Null(MenuScene.At("15"));
+		Assert.NotNull(ScenePlay.At("Library"));
+		Assert.NotNull(ScenePlay.At("0/48"));
+		Assert.NotNull(ScenePlay.At("40/70"));
+		Assert.NotNull(ScenePlay.At("13"));
+		Assert.Null(ScenePlay.At("15"));
 
-		MenuScene.Click(186, 235);
-		MenuScene.Wait(30);
-		Assert.NotNull(MenuScene.At("Storeroom"));
-		Assert.NotNull(MenuScene.At("26/48"));
-		Assert.Null(MenuScene.At("40/70"));
+		ScenePlay.Click(186, 235);
+		ScenePlay.Frames(30);
+		Assert.NotNull(ScenePlay.At("Storeroom"));
+		Assert.NotNull(ScenePlay.At("26/48"));
+		Assert.Null(ScenePlay.At("40/70"));
 		Assert.True(stage.energyCollectedOnLevel[0, 2].planeObj.renderer.enabled);
 		Assert.True(stage.energyCollectedOnLevel[2, 0].planeObj.renderer.enabled);
 		Assert.False(stage.energyCollectedOnLevel[2, 1].planeObj.renderer.enabled);
-		float row = MenuScene.At("7").Value.y;
-		MenuScene.Click(981, 280);
-		Assert.True(MenuScene.At("7").Value.y > row);
+		float row = ScenePlay.At("7").Value.y;
+		ScenePlay.Click(981, 280);
+		Assert.True(ScenePlay.At("7").Value.y > row);
 		Assert.Empty(Player.Errors);
 	}
 
@@ -94,16 +94,16 @@ public class LevelSelectTests
 	public void DraggingTheShopTurnsToTheOtherPacksNamesAndDescriptions()
 	{
 		MenuScene.Start(MenuScene.Save(10, firstFloor));
-		MenuScene.Click(509, 153);
-		MenuScene.Click(511, 538);
-		MenuScene.Click(390, 297);
-		MenuScene.Drag(300, 400, 700, 400);
-		MenuScene.Wait(30);
-		Assert.Equal(new Vector2(559, 570), MenuScene.At("Purchase a bulb with magic energy clots"));
-		MenuScene.Drag(700, 400, 300, 400);
-		MenuScene.Wait(30);
-		Assert.NotNull(MenuScene.At("Purchase a tank with magic energy clots"));
-		Assert.Null(MenuScene.At("Purchase a bulb with magic energy clots"));
+		ScenePlay.Click(509, 153);
+		ScenePlay.Click(511, 538);
+		ScenePlay.Click(390, 297);
+		ScenePlay.Drag(300, 400, 700, 400);
+		ScenePlay.Frames(30);
+		Assert.Equal(new Vector2(559, 570), ScenePlay.At("Purchase a bulb with magic energy clots"));
+		ScenePlay.Drag(700, 400, 300, 400);
+		ScenePlay.Frames(30);
+		Assert.NotNull(ScenePlay.At("Purchase a tank with magic energy clots"));
+		Assert.Null(ScenePlay.At("Purchase a bulb with magic energy clots"));
 		Assert.Empty(Player.Errors);
 	}
 }

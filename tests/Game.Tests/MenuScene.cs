@@ -34,7 +34,7 @@ public static class MenuScene
 	{
 		Fresh.Run(folder);
 		Player.Load(57);
-		Wait(10);
+		ScenePlay.Frames(10);
 	}
 
 	/// <summary>A first start of the menu scene with a new data folder, as the host boots it.</summary>
@@ -46,49 +46,5 @@ public static class MenuScene
 		Player.Language = language;
 		Player.Load(57);
 		Player.Frame();
-	}
-
-	/// <summary>A press and, next frame, a release at screen pixel x,y, as the host's click.</summary>
-	public static void Click(float x, float y)
-	{
-		Player.MouseMove(x, y);
-		Player.MouseDown(0);
-		Player.Frame();
-		Player.MouseUp(0);
-		Player.Frame();
-	}
-
-	/// <summary>A press at one point, the pointer moved in steps to another, and a release there.</summary>
-	public static void Drag(float x, float y, float toX, float toY)
-	{
-		Player.MouseMove(x, y);
-		Player.MouseDown(0);
-		Player.Frame();
-		for (int i = 1; i <= 5; i++)
-		{
-			Player.MouseMove(x + (toX - x) * i / 5, y + (toY - y) * i / 5);
-			Player.Frame();
-		}
-		Player.MouseUp(0);
-		Player.Frame();
-	}
-
-	public static void Wait(int frames)
-	{
-		for (int i = 0; i < frames; i++) Player.Frame();
-	}
-
-	public static void Key(KeyCode key)
-	{
-		Player.KeyDown(key);
-		Player.Frame();
-	}
-
-	/// <summary>The screen point of a visible text, as the host's screen prints it; null when not shown.</summary>
-	public static Vector2? At(string text)
-	{
-		foreach (var t in Player.VisibleTexts())
-			if (t.Key == text) return t.Value;
-		return null;
 	}
 }

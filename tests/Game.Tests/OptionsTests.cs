@@ -45,9 +45,9 @@ public class OptionsTests
 		MenuScene.Boot();
 		AudioSource click = Sound.sound[(int)SoundController.soundName.click];
 		click.Play();
-		MenuScene.Click(937, 690);
-		MenuScene.Click(650, 510);
-		MenuScene.Click(500, 440);
+		ScenePlay.Click(937, 690);
+		ScenePlay.Click(650, 510);
+		ScenePlay.Click(500, 440);
 
 		Assert.Equal(0.95f, GlobalDataKeeper.soundValue, 3);
 		Assert.Equal(0.95f, click.Volume, 3);
@@ -60,15 +60,15 @@ public class OptionsTests
 	{
 		MenuScene.Boot();
 		Assert.False(Player.CursorShown);
-		MenuScene.Click(937, 690);
-		MenuScene.Click(735, 225);
+		ScenePlay.Click(937, 690);
+		ScenePlay.Click(735, 225);
 		Assert.False(GlobalDataKeeper.isCursor);
 		Assert.True(Player.CursorShown);
-		MenuScene.Click(735, 325);
+		ScenePlay.Click(735, 325);
 		Assert.False(Screen.fullScreen);
-		MenuScene.Click(735, 275);
+		ScenePlay.Click(735, 275);
 		Assert.True(Screen.fullScreen);
-		MenuScene.Click(735, 225);
+		ScenePlay.Click(735, 225);
 		Assert.True(GlobalDataKeeper.isCursor);
 		Assert.False(Player.CursorShown);
 	}
