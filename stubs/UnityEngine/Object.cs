@@ -181,25 +181,25 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>() where T : Component
 		{
 			List<T> found = new List<T>();
-			Collect(_transform, found);
+			Collect(_transform, found, true);
 			return found.ToArray();
 		}
 
-		internal List<MonoBehaviour> GetComponentsInChildrenAll()
+		/// <summary>The scripts that this object's active state switches: its own and its active children's.</summary>
+		internal List<MonoBehaviour> ScriptsBelow()
 		{
 			List<MonoBehaviour> found = new List<MonoBehaviour>();
-			foreach (Component c in components)
-				if (c is MonoBehaviour && !c.destroyed) found.Add((MonoBehaviour)c);
-			foreach (Transform child in _transform.children) found.AddRange(child.owner.GetComponentsInChildrenAll());
+			Collect(_transform, found, false);
 			return found;
 		}
 
-		static void Collect<T>(Transform t, List<T> found) where T : Component
+		/// <summary>The components of t and its active children (of t itself only while active, with self).</summary>
+		static void Collect<T>(Transform t, List<T> found, bool self) where T : Component
 		{
-			if (!t.owner.activeSelf) return;
+			if (self && !t.owner.activeSelf) return;
 			foreach (Component c in t.owner.components)
 				if (c is T && !c.destroyed) found.Add((T)c);
-			foreach (Transform child in t.children) Collect(child, found);
+			foreach (Transform child in t.children) Collect(child, found, true);
 		}
 
 		public static GameObject Find(string name)

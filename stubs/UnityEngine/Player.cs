@@ -27,8 +27,6 @@ namespace UnityEngine
 		/// <summary>Builds scene i (its GameObjects, components and their fields) into the scene.</summary>
 		public static Action<int> SceneBuilder { set { Runtime.builder = value; } }
 
-		/// <summary>Seconds of game time per frame, before Time.timeScale.</summary>
-		public static float Step { get { return Runtime.step; } set { Runtime.step = value; } }
 		public static string PersistentDataPath { set { Runtime.dataPath = value; } }
 		public static SystemLanguage Language { set { Runtime.language = value; } }
 		/// <summary>The folder that stands for the download server (WWW).</summary>
@@ -41,12 +39,6 @@ namespace UnityEngine
 		public static IList<string> Logs { get { return Runtime.logs; } }
 		public static IList<string> Errors { get { return Runtime.errors; } }
 		public static IList<Drawing> Drawn { get { return Runtime.drawn; } }
-
-		public static void SetScreen(int width, int height)
-		{
-			Screen.w = width;
-			Screen.h = height;
-		}
 
 		/// <summary>As a new process starts: no scene, time at zero, the engine's defaults (for in-process tests).</summary>
 		public static void Reset() { Runtime.Reset(); }
@@ -79,7 +71,6 @@ namespace UnityEngine
 
 		public static void KeyDown(KeyCode key) { Input.keysDown.Add(key); }
 		public static void SetTouches(params Touch[] touches) { Input.touchList = touches; }
-		public static void SetAxis(string name, float value) { Input.axes[name] = value; }
 
 		/// <summary>What Resources.Load(path) returns; a GameObject becomes a prefab, out of the scene.</summary>
 		public static void Register(string path, Object asset)
@@ -157,7 +148,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Where a world point shows on an orthographic camera's screen.</summary>
-		public static Vector2 ToScreen(Camera cam, Vector3 world)
+		static Vector2 ToScreen(Camera cam, Vector3 world)
 		{
 			float unit = 2f * cam.orthographicSize / Screen.height;
 			Quaternion r = cam.transform.rotation;

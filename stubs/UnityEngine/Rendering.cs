@@ -32,8 +32,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal Material sharedMaterial { get { return _material; } }
-
 		internal override Component CloneComponent()
 		{
 			Renderer copy = (Renderer)base.CloneComponent();
@@ -71,7 +69,6 @@ namespace UnityEngine
 		Shader _shader;
 
 		public Shader shader { set { _shader = value; } }
-		internal Shader currentShader { get { return _shader; } }
 
 		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 		public Texture mainTexture { get { return Get<Texture>("_MainTex", null); } }
@@ -82,7 +79,6 @@ namespace UnityEngine
 		public void SetTextureOffset(string propertyName, Vector2 offset) { properties[propertyName + "_ST.offset"] = offset; }
 		public Vector2 GetTextureOffset(string propertyName) { return Get(propertyName + "_ST.offset", Vector2.zero); }
 		public void SetTextureScale(string propertyName, Vector2 scale) { properties[propertyName + "_ST.scale"] = scale; }
-		internal Vector2 GetTextureScale(string propertyName) { return Get(propertyName + "_ST.scale", new Vector2(1f, 1f)); }
 
 		T Get<T>(string key, T otherwise)
 		{

@@ -11,7 +11,7 @@ namespace UnityEngine
 	internal static class Runtime
 	{
 		internal static readonly List<GameObject> scene = new List<GameObject>();
-		internal static float time, deltaTime, realTime, step = 0.02f, listenerVolume = 1f;
+		internal static float time, deltaTime, realTime, step = 0.02f;
 		internal static int frameCount, loadedLevel = -1;
 		internal static readonly List<KeyValuePair<int, bool>> loads = new List<KeyValuePair<int, bool>>();
 		internal static string dataPath = ".", serverFolder = ".";
@@ -247,7 +247,7 @@ namespace UnityEngine
 		{
 			if (go.isAsset) return;
 			bool on = go.ActiveInHierarchy;
-			foreach (MonoBehaviour mb in go.GetComponentsInChildrenAll())
+			foreach (MonoBehaviour mb in go.ScriptsBelow())
 			{
 				if (on && !mb.awoken) Wake(mb);
 				else if (mb.awoken && mb.enabled) Send(mb, on ? "OnEnable" : "OnDisable");
@@ -292,13 +292,12 @@ namespace UnityEngine
 			frameCount = 0;
 			loadedLevel = -1;
 			quitting = quit = false;
-			listenerVolume = 1f;
 			language = SystemLanguage.English;
 			Time.timeScale = 1f;
 			Physics.gravity = new Vector3(0f, -9.81f, 0f);
 			Input.mouse = Vector3.zero;
 			for (int i = 0; i < 3; i++) Input.held[i] = Input.down[i] = Input.up[i] = false;
-			Input.keysDown.Clear(); Input.axes.Clear();
+			Input.keysDown.Clear();
 			Input.touchList = new Touch[0];
 			Screen.w = 1024; Screen.h = 768; Screen.cursor = true; Screen.fullScreen = true;
 			GUI.skin = null;

@@ -33,7 +33,6 @@ namespace UnityEngine
 		internal static readonly bool[] held = new bool[3], down = new bool[3], up = new bool[3];
 		internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		internal static Touch[] touchList = new Touch[0];
-		internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
 		public static Vector3 mousePosition { get { return mouse; } }
 		public static Touch[] touches { get { return (Touch[])touchList.Clone(); } }
@@ -44,11 +43,8 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return up[button]; }
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 
-		public static float GetAxis(string axisName)
-		{
-			float v;
-			return axes.TryGetValue(axisName, out v) ? v : 0f;
-		}
+		/// <summary>The host has no mouse wheel or stick: every axis rests at 0.</summary>
+		public static float GetAxis(string axisName) { return 0f; }
 	}
 
 	public static class Screen
@@ -191,7 +187,7 @@ namespace UnityEngine
 
 	public static class AudioListener
 	{
-		public static float volume { set { Runtime.listenerVolume = value; } }
+		public static float volume { set { } }
 	}
 
 	public class AnimationState
