@@ -9,14 +9,7 @@ public class MainMenuTests
 	/// <summary>A host whose save holds a started game with levels 1 to 14 open: the second floor is the furthest.</summary>
 	static HostRun WithProgress()
 	{
-		HostRun host = new HostRun();
-		GlobalDataKeeper.fileNameXML = host.SaveFile;
-		GlobalDataKeeper.init();
-		GlobalDataKeeper.isStarted = true;
-		GlobalDataKeeper.language = LanguageController.langEnum.English;
-		for (int i = 1; i < 14; i++) GlobalDataKeeper.levelStatus[i] = 3;
-		GlobalDataKeeper.SaveXML();
-		return host;
+		return new HostRun(MenuScene.Save(0, Enumerable.Repeat(3, 14).ToArray()));
 	}
 
 	[Fact]
