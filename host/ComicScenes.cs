@@ -12,10 +12,11 @@ public static partial class Scenes
 		Add<Comics>(new GameObject("Comics"), "pages", PageSheets());
 	}
 
-	/// <summary>Scene 56: WinComics over the same page sheets.</summary>
+	/// <summary>Scene 56: WinComics over the same page sheets; started directly, it loads the save as a level does.</summary>
 	static partial void EndingComic()
 	{
-		Common(false);
+		GameObject common = Common(false);
+		if (GlobalDataKeeper.levelStatus == null) common.AddComponent<SaveLoader>();
 		UiCamera();
 		Add<WinComics>(new GameObject("WinComics"), "pages", PageSheets());
 	}

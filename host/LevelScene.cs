@@ -76,10 +76,10 @@ public static partial class Scenes
 	}
 
 	/// <summary>
-	/// A level started directly (--scene N, as the editor's Play on a level scene) finds no save
-	/// loaded: it is loaded as the menu's first Awake loads it, on waking after Common's scripts
-	/// and before the level's, in the language the save keeps (English while it keeps none), with
-	/// that language's fonts.
+	/// A level or the ending comic started directly (--scene N, as the editor's Play on its scene)
+	/// finds no save loaded: it is loaded as the menu's first Awake loads it, on waking after
+	/// Common's scripts and before the scene's, in the language the save keeps (English while it
+	/// keeps none), with that language's fonts.
 	/// </summary>
 	sealed class SaveLoader : MonoBehaviour
 	{

@@ -1,6 +1,8 @@
 // The start: does Unity's part for the game's scripts. It loads scene 0 (or --scene N), runs the
 // player loop, and takes typed commands on standard input, one per line:
 //   click X Y            a press and, next frame, a release at screen pixel X,Y (from the bottom left)
+//   drag X1 Y1 X2 Y2     a press at X1,Y1, the pointer moved over five frames to X2,Y2, a release there
+//   touch X Y [X Y]      one or two fingers down (TouchPhase.Began), and up (Ended) the next frame
 //   key NAME             a KeyCode name (Escape, Q, W, E) down for one frame
 //   wait N               N frames
 //   screen               the loaded scene, the visible texts, the clickable objects and the GUI drawn
@@ -61,7 +63,7 @@ static class Program
 
 	static void Run(string line)
 	{
-		string[] words = line.Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+		string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
 		switch (words[0])
 		{
@@ -71,6 +73,12 @@ static class Program
 				Player.Frame();
 				Player.MouseUp(0);
 				Player.Frame();
+				break;
+			case "drag":
+				Player.Drag(Number(words[1]), Number(words[2]), Number(words[3]), Number(words[4]));
+				break;
+			case "touch":
+				Player.Touch(words.Length < 5 ? new[] { Point(words, 1) } : new[] { Point(words, 1), Point(words, 3) });
 				break;
 			case "key":
 				Player.KeyDown((KeyCode)Enum.Parse(typeof(KeyCode), words[1], true));
@@ -100,6 +108,9 @@ static class Program
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	/// <summary>The screen point of the words at i and i + 1.</summary>
+	static Vector2 Point(string[] words, int i) { return new Vector2(Number(words[i]), Number(words[i + 1])); }
 
 	static string N(float f) { return Math.Round(f).ToString(CultureInfo.InvariantCulture); }
 

@@ -69,8 +69,33 @@ namespace UnityEngine
 			Input.held[button] = false;
 		}
 
+		/// <summary>A press at one point, the pointer moved in five frames to another, and a release there.</summary>
+		public static void Drag(float x, float y, float toX, float toY)
+		{
+			MouseMove(x, y);
+			MouseDown(0);
+			Frame();
+			for (int i = 1; i <= 5; i++)
+			{
+				MouseMove(x + (toX - x) * i / 5, y + (toY - y) * i / 5);
+				Frame();
+			}
+			MouseUp(0);
+			Frame();
+		}
+
 		public static void KeyDown(KeyCode key) { Input.keysDown.Add(key); }
 		public static void SetTouches(params Touch[] touches) { Input.touchList = touches; }
+
+		/// <summary>Fingers down at the points (TouchPhase.Began) for a frame, then up there (Ended) the next.</summary>
+		public static void Touch(params Vector2[] points)
+		{
+			foreach (TouchPhase phase in new[] { TouchPhase.Began, TouchPhase.Ended })
+			{
+				SetTouches(Array.ConvertAll(points, p => new Touch(p, phase)));
+				Frame();
+			}
+		}
 
 		/// <summary>What Resources.Load(path) returns; a GameObject becomes a prefab, out of the scene.</summary>
 		public static void Register(string path, Object asset)

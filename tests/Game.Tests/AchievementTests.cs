@@ -92,10 +92,10 @@ public class AchievementTests
 		ScenePlay.Click(865, 214);
 		Assert.True(ScenePlay.At("On the way home").Value.y > y);
 		y = ScenePlay.At("On the way home").Value.y;
-		ScenePlay.Drag(865, 510, 865, 400);
+		Player.Drag(865, 510, 865, 400);
 		Assert.True(ScenePlay.At("On the way home").Value.y > y);
 		y = ScenePlay.At("On the way home").Value.y;
-		ScenePlay.Drag(500, 250, 500, 400);
+		Player.Drag(500, 250, 500, 400);
 		Assert.True(ScenePlay.At("On the way home").Value.y > y);
 
 		ScenePlay.Key(KeyCode.Escape);

@@ -95,6 +95,16 @@ public class ComicTests
 	}
 
 	[Fact]
+	public void TheEndingComicStartedOnItsOwnTurnsAPageOnATypedTouch()
+	{
+		HostRun host = new HostRun();
+		host.Run("--scene 56", "wait 5", "screen", "touch 500 400", "screen", "quit");
+		Assert.Contains("Far, far away in a magic tower...", host.Screens[0].Texts);
+		Assert.Contains(host.Screens[1].Texts, t => t.StartsWith("A powerful magician"));
+		Assert.DoesNotContain("[error]", host.Errors);
+	}
+
+	[Fact]
 	public void TheNagPagesSlideAndFollowASwipeWhileATapKeepsThem()
 	{
 		ScenePlay.Start(58, NewFolder());

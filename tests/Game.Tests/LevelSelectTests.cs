@@ -53,6 +53,17 @@ public class LevelSelectTests
 	}
 
 	[Fact]
+	public void ATypedDragScrollsAFloorsLevels()
+	{
+		HostRun host = new HostRun(MenuScene.Save(10, firstFloor));
+		host.Run("--scene 57", "wait 10", "click 509 153", "wait 30", "click 186 235", "wait 30", "screen",
+			"drag 700 300 700 450", "wait 30", "screen", "quit");
+		Assert.DoesNotContain("10", host.Screens[0].Texts);
+		Assert.Contains("10", host.Screens[1].Texts);
+		Assert.DoesNotContain("[error]", host.Errors);
+	}
+
+	[Fact]
 	public void AchievementsAndCollectionsOpenAndBackReturnsOnTheFurthestFloor()
 	{
 		HostRun host = new HostRun(MenuScene.Save(40, firstFloor));
@@ -97,10 +108,10 @@ public class LevelSelectTests
 		ScenePlay.Click(509, 153);
 		ScenePlay.Click(511, 538);
 		ScenePlay.Click(390, 297);
-		ScenePlay.Drag(300, 400, 700, 400);
+		Player.Drag(300, 400, 700, 400);
 		ScenePlay.Frames(30);
 		Assert.Equal(new Vector2(559, 570), ScenePlay.At("Purchase a bulb with magic energy clots"));
-		ScenePlay.Drag(700, 400, 300, 400);
+		Player.Drag(700, 400, 300, 400);
 		ScenePlay.Frames(30);
 		Assert.NotNull(ScenePlay.At("Purchase a tank with magic energy clots"));
 		Assert.Null(ScenePlay.At("Purchase a bulb with magic energy clots"));

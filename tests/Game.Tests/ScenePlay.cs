@@ -29,21 +29,6 @@ static class ScenePlay
 		Player.Frame();
 	}
 
-	/// <summary>A press at one point, the pointer moved in steps to another, and a release there.</summary>
-	public static void Drag(float x, float y, float toX, float toY)
-	{
-		Player.MouseMove(x, y);
-		Player.MouseDown(0);
-		Player.Frame();
-		for (int i = 1; i <= 5; i++)
-		{
-			Player.MouseMove(x + (toX - x) * i / 5, y + (toY - y) * i / 5);
-			Player.Frame();
-		}
-		Player.MouseUp(0);
-		Player.Frame();
-	}
-
 	public static void Key(KeyCode key)
 	{
 		Player.KeyDown(key);
