@@ -145,13 +145,13 @@ public class MenuController : MonoBehaviour
                 {
 					MainMenu.first = false;
                     currentWindow = 1;
-                    ChangeWindow(currentWindow);
-	                ((LevelSelect)_windows[currentWindow]).CheckOpened();
 	                if (MainMenu.newGame)
 	                {
 	                    MainMenu.newGame = false;
 	                    ((LevelSelect)_windows[currentWindow]).MoveToStage(0);
 	                }
+                    ChangeWindow(currentWindow);
+	                ((LevelSelect)_windows[currentWindow]).CheckOpened();
 	                // Achievement 19 (a goal of 4, one per floor) is raised in full only when 15 to
 	                // 18 are all gathered. Checking that it is not yet gathered keeps it from being
 	                // raised again on every return.

@@ -31,7 +31,7 @@ public class MainMenuTests
 		Assert.DoesNotContain("[error]", host.Errors);
 	}
 
-	/// <summary>New game without progress starts at once and, whatever floor a level left the menu on, comes back on the first.</summary>
+	/// <summary>New game without progress starts at once and, whatever floor a level left the menu on, comes back on the first, the second named as the next.</summary>
 	[Fact]
 	public void NewGameWithoutProgressStartsAtOnceAndComesBackOnTheFirstFloor()
 	{
@@ -47,6 +47,7 @@ public class MainMenuTests
 		Assert.Equal(57, Application.loadedLevel);
 		Assert.Equal(1, MenuController.currentWindow);
 		Assert.Equal(0, ((LevelSelect)MenuController._windows[1]).curPoint);
+		Assert.NotNull(ScenePlay.At("Library"));
 	}
 
 	[Fact]
