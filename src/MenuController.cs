@@ -358,7 +358,8 @@ public class MenuController : MonoBehaviour
 					
 				if(_windows[currentWindow]._innerWindow!=null)
 					foreach(BaseWindow win in _windows[currentWindow]._innerWindow)
-						CheckWinEnd(win);
+						if(win.visible)
+							CheckWinEnd(win);
 			}
 			else
 			{

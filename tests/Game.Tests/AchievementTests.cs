@@ -106,22 +106,22 @@ public class AchievementTests
 	[Fact]
 	public void TheCollectionsWindowLightsFoundItemsAndACompleteSetLoadsItsBonusLevel()
 	{
-		MenuScene.Start(SlippersFound());
+		MenuScene.Start(MenuScene.Save(10, new[] { 3, 3, 3, 1 }, 6, 7, 8, 0));
 		ScenePlay.Click(509, 153);
 		ScenePlay.Click(850, 74);
 		BaseButton[] items = MenuController._windows[5]._innerWindow[0].buttons;
-		Assert.Equal(new[] { 0, 3, 4, 5 }, Enumerable.Range(0, 15).Where(i => items[i]._state == CommonInterface.ButtonState.Normal));
-		Assert.NotNull(ScenePlay.At("1"));
-		Assert.Null(ScenePlay.At("2"));
+		Assert.Equal(new[] { 0, 6, 7, 8 }, Enumerable.Range(0, 15).Where(i => items[i]._state == CommonInterface.ButtonState.Normal));
+		Assert.NotNull(ScenePlay.At("3"));
+		Assert.Null(ScenePlay.At("1"));
 
 		ScenePlay.Click(90, 76);
 		Assert.Equal(1, MenuController.currentWindow);
 		ScenePlay.Click(850, 74);
-		ScenePlay.Click(795, 510);
+		ScenePlay.Click(795, 122);
 		ScenePlay.Frames(1);
 		Assert.Equal(59, Application.loadedLevel);
 		ScenePlay.Frames(1);
-		Assert.Equal(49, Application.loadedLevel);
+		Assert.Equal(51, Application.loadedLevel);
 		Assert.Empty(Player.Errors);
 	}
 
