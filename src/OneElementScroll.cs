@@ -57,7 +57,7 @@ public class OneElementScroll
 	/// <summary>
 	/// Индексатор в массиве точек, куда мы скроллим.
 	/// </summary>
-	private int nextPos;
+	public int nextPos;
 
 	/// <summary>
 	/// Предыдущая позиция касания.

@@ -31,6 +31,7 @@ public class ShopScrolling : BaseWindow
 		images[5] = new BaseImage(1, CommonInterface.textureDict["plashka"], CommonInterface.imagesDict["plashka_2"]);
 		
 		oneElementScroll = new OneElementScroll(new Rect(0.25f, 0.35f, 0.6f, 0.6f), cluePoints, this, false);
+		oneElementScroll.curPos = oneElementScroll.nextPos = 1;
 		
 		texts = new BaseText[3];
 		

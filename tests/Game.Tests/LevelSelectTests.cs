@@ -97,13 +97,13 @@ public class LevelSelectTests
 		ScenePlay.Click(509, 153);
 		ScenePlay.Click(511, 538);
 		ScenePlay.Click(390, 297);
-		ScenePlay.Drag(300, 400, 700, 400);
-		ScenePlay.Frames(30);
-		Assert.Equal(new Vector2(559, 570), ScenePlay.At("Purchase a bulb with magic energy clots"));
 		ScenePlay.Drag(700, 400, 300, 400);
 		ScenePlay.Frames(30);
+		Assert.Equal(new Vector2(559, 570), ScenePlay.At("Purchase a beaker with magic energy clots"));
+		ScenePlay.Drag(300, 400, 700, 400);
+		ScenePlay.Frames(30);
 		Assert.NotNull(ScenePlay.At("Purchase a tank with magic energy clots"));
-		Assert.Null(ScenePlay.At("Purchase a bulb with magic energy clots"));
+		Assert.Null(ScenePlay.At("Purchase a beaker with magic energy clots"));
 		Assert.Empty(Player.Errors);
 	}
 }
