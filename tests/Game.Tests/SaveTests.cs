@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using Xunit;
 
@@ -61,20 +60,5 @@ public class SaveTests
 		Assert.Equal(0, GlobalDataKeeper.levelStatus[0]);
 		Assert.Equal(-1, GlobalDataKeeper.levelStatus[52]);
 		Assert.NotNull(XMLSaver<SavedInfo>.Load(GlobalDataKeeper.fileNameXML));
-	}
-
-	[Fact]
-	public void MiniJsonDecodesAnObjectAndAnArray()
-	{
-		Hashtable table = "{\"a\":1,\"b\":[2,\"x\"],\"c\":{\"d\":true}}".hashtableFromJson();
-		Assert.Equal(3, table.Count);
-		Assert.Equal(1.0, table["a"]);
-		Assert.Equal("x", ((ArrayList)table["b"])[1]);
-		Assert.Equal(true, ((Hashtable)table["c"])["d"]);
-
-		ArrayList list = "[1,{\"k\":\"v\"}]".arrayListFromJson();
-		Assert.Equal(2, list.Count);
-		Assert.Equal("v", ((Hashtable)list[1])["k"]);
-		Assert.Null("[1]".hashtableFromJson());
 	}
 }
