@@ -3,8 +3,9 @@
 // floor at y = -6 and the roof at y = 6, boxes tagged CollisionPlane under one parent. The hero comes
 // out of the portal at the middle as Solid and falls through two energies and the fear trigger to the
 // floor; as Aero it rises through the curiosity trigger, the collection item (levels 1-48; the bonus
-// levels hold none) and the third energy to the finish under the roof. The level camera (Camera.main,
-// orthographic, inGameOrtoCamSize high) holds the HUD, the camera scripts and the pause and win windows.
+// levels hold none) and the third energy to the finish under the roof. The level camera (Camera.main, in
+// perspective at z = 21, showing the level's plane as inGameOrtoCamSize high) holds the HUD, the camera
+// scripts and the pause and win windows.
 using System;
 using UnityEngine;
 
@@ -45,7 +46,8 @@ public static partial class Scenes
 	{
 		GameObject cam = new GameObject("Main Camera");
 		cam.tag = "MainCamera";
-		cam.AddComponent<Camera>().orthographicSize = CommonInterface.inGameOrtoCamSize;
+		// Perspective, so that ScaleWorld's steps along z zoom; the level's plane shows as an orthographic camera inGameOrtoCamSize high would.
+		cam.AddComponent<Camera>().fieldOfView = (float)(Math.Atan(CommonInterface.inGameOrtoCamSize / (levelZ - 21f)) * 360 / Math.PI);
 		cam.transform.position = new Vector3(0f, 0f, 21f);
 		GUISkin skin = new GUISkin("ingame", "320", "640", "768", "1536", "time_320", "time_640", "time_768", "time_1536");
 		Texture cursor = new Texture("cursor", 11, 18);

@@ -128,7 +128,7 @@ namespace UnityEngine
 			return list;
 		}
 
-		/// <summary>Shown objects with an enabled solid box, and the box's screen rect (from the bottom left).</summary>
+		/// <summary>Shown objects with an enabled solid box, and the screen rect (from the bottom left) of the box's x-y cut through its centre.</summary>
 		public static List<KeyValuePair<GameObject, Rect>> Clickables()
 		{
 			List<KeyValuePair<GameObject, Rect>> list = new List<KeyValuePair<GameObject, Rect>>();
@@ -139,7 +139,7 @@ namespace UnityEngine
 				Renderer r = c.GetComponent<Renderer>();
 				if (c.isTrigger || r == null || !r.enabled) continue;
 				Bounds b = Runtime.WorldBounds(c);
-				Vector2 lo = ToScreen(cam, b.min), hi = ToScreen(cam, b.max);
+				Vector2 lo = ToScreen(cam, new Vector3(b.min.x, b.min.y, b.center.z)), hi = ToScreen(cam, new Vector3(b.max.x, b.max.y, b.center.z));
 				Rect rect = new Rect(Math.Min(lo.x, hi.x), Math.Min(lo.y, hi.y), Math.Abs(hi.x - lo.x), Math.Abs(hi.y - lo.y));
 				if (rect.x + rect.width >= 0 && rect.x <= Screen.width && rect.y + rect.height >= 0 && rect.y <= Screen.height)
 					list.Add(new KeyValuePair<GameObject, Rect>(c.gameObject, rect));
@@ -147,14 +147,13 @@ namespace UnityEngine
 			return list;
 		}
 
-		/// <summary>Where a world point shows on an orthographic camera's screen.</summary>
+		/// <summary>Where a world point shows on the camera's screen, orthographic or in perspective.</summary>
 		static Vector2 ToScreen(Camera cam, Vector3 world)
 		{
-			float unit = 2f * cam.orthographicSize / Screen.height;
-			Quaternion r = cam.transform.rotation;
 			Vector3 rel = world - cam.transform.position;
-			return new Vector2(Vector3.Dot(rel, Quaternion.Rotate(r, new Vector3(1f, 0f, 0f))) / unit + Screen.width * 0.5f,
-				Vector3.Dot(rel, Quaternion.Rotate(r, new Vector3(0f, 1f, 0f))) / unit + Screen.height * 0.5f);
+			float unit = cam.Unit(Vector3.Dot(rel, cam.Axis(0f, 0f, 1f)));
+			return new Vector2(Vector3.Dot(rel, cam.Axis(1f, 0f, 0f)) / unit + Screen.width * 0.5f,
+				Vector3.Dot(rel, cam.Axis(0f, 1f, 0f)) / unit + Screen.height * 0.5f);
 		}
 	}
 

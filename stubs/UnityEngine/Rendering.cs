@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: renderers, materials, textures, fonts, text, particles, the
-// camera and logging. Nothing is drawn; art is a blank placeholder with the sizes the code reads.
+// camera (orthographic or in perspective, as Unity's) and logging. Nothing is drawn; art is a blank
+// placeholder with the sizes the code reads.
 using System;
 using System.Collections.Generic;
 
@@ -179,17 +180,28 @@ namespace UnityEngine
 		public static Camera mainCamera { get { return main; } }
 
 		public float orthographicSize { get { return _orthographicSize; } set { _orthographicSize = value; } }
+		/// <summary>False, as Unity starts a camera: in perspective, fieldOfView high.</summary>
+		public bool orthographic { get; set; }
+		/// <summary>The vertical field of view in degrees, for a perspective camera.</summary>
+		public float fieldOfView { get; set; } = 60f;
 
-		/// <summary>For an orthographic camera: a ray along the view from the screen point.</summary>
+		/// <summary>A ray from the screen point: along the view (orthographic) or from the camera through it.</summary>
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			float unit = 2f * _orthographicSize / Screen.height;
-			Quaternion r = transform.rotation;
-			Vector3 right = Quaternion.Rotate(r, new Vector3(1f, 0f, 0f));
-			Vector3 up = Quaternion.Rotate(r, new Vector3(0f, 1f, 0f));
-			Vector3 origin = transform.position + right * ((position.x - Screen.width * 0.5f) * unit) + up * ((position.y - Screen.height * 0.5f) * unit);
-			return new Ray(origin, Quaternion.Rotate(r, new Vector3(0f, 0f, 1f)));
+			float unit = Unit(1f);
+			Vector3 across = Axis(1f, 0f, 0f) * ((position.x - Screen.width * 0.5f) * unit) + Axis(0f, 1f, 0f) * ((position.y - Screen.height * 0.5f) * unit);
+			Vector3 forward = Axis(0f, 0f, 1f);
+			return orthographic ? new Ray(transform.position + across, forward) : new Ray(transform.position, forward + across);
 		}
+
+		/// <summary>World units a screen pixel spans at that depth in front of the camera.</summary>
+		internal float Unit(float depth)
+		{
+			return 2f * (orthographic ? _orthographicSize : depth * (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad)) / Screen.height;
+		}
+
+		/// <summary>The camera's screen axis (x right, y up, z its view) in the world.</summary>
+		internal Vector3 Axis(float x, float y, float z) { return Quaternion.Rotate(transform.rotation, new Vector3(x, y, z)); }
 	}
 
 	public static class Gizmos

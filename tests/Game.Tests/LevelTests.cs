@@ -68,6 +68,7 @@ public partial class LevelTests
 	static Transform Hero { get { return SelectTypeOfHero.hero.transform; } }
 	static SelectTypeOfHero Hud { get { return Camera.main.GetComponent<SelectTypeOfHero>(); } }
 	static int Score { get { return Camera.main.GetComponent<Scores>().totalScore; } }
+	static Rect HeroOnScreen() { return Player.Clickables().Single(c => c.Key == SelectTypeOfHero.hero).Value; }
 
 	[Fact]
 	public void TheHeroComesOutOfThePortalAndTheCameraFollowsIt()
@@ -161,14 +162,19 @@ public partial class LevelTests
 	public void TheMinimizeButtonZoomsOutAndBack()
 	{
 		Start(1, 300);
+		Rect normal = HeroOnScreen();
 		Click(68, 75);
 		Run(25);
 		Assert.Equal(13.7f, Camera.main.transform.position.z, 3);
 		Assert.True(global::Hero.isDeath);
+		Rect zoomed = HeroOnScreen();
+		Assert.Equal(normal.width * 5f / 12.3f, zoomed.width, 1); // the level's plane 12.3 in front of the camera, not 5
+		Assert.True(zoomed.y > normal.y + 50f); // the hero on the floor, below the middle, comes nearer it
 		Run(100);
 		Assert.Equal(21f, Camera.main.transform.position.z, 3);
 		Assert.False(global::Hero.isDeath);
 		Assert.False(Hud.minimizing);
+		Assert.Equal(normal.ToString(), HeroOnScreen().ToString());
 	}
 
 	[Fact]
