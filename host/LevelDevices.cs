@@ -70,9 +70,9 @@ public static partial class Scenes
 		Add<PullObject>(pull, "type", GlobalGameEnum.pullEnum.Vacuum, "time", 3f, "delay", 3f);
 	}
 
-	static void Magnet() { MagnetAt(2.5f); }
+	static void Magnet() { Magnet(2.5f); }
 
-	static void MagnetAt(float y)
+	static void Magnet(float y)
 	{
 		GameObject magnet = Device("magnet", 0f, y, 1f, 3f);
 		Fx(magnet, "fx1");
@@ -81,12 +81,13 @@ public static partial class Scenes
 	}
 
 	/// <summary>
-	/// The press, turned to push right toward the shaft's wall, at the point where a magnet holds
-	/// the Solid out of the portal: it pushes what falls in during a stroke and crushes the held Solid.
+	/// The press, turned to push right toward the shaft's wall, with a stroke each second: it pushes
+	/// what falls in during a stroke, and crushes a Solid held by a magnet (as Press reads a drag of
+	/// 1000), so a magnet draws the Solid out of the portal into it.
 	/// </summary>
 	static void Press()
 	{
-		MagnetAt(-2f);
+		Magnet(-2f);
 		GameObject press = Device("press", 0f, -2.4f, 0.4f, 1f);
 		press.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
 		Clips(press, false, "pressStart", "pressOn", "pressOff");
