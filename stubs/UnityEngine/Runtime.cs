@@ -314,13 +314,7 @@ namespace UnityEngine
 			time += deltaTime;
 			realTime += step;
 
-			foreach (MonoBehaviour mb in Behaviours())
-			{
-				if (!mb.awoken || mb.started || !Live(mb)) continue;
-				mb.started = true;
-				IEnumerator routine = Send(mb, "Start") as IEnumerator;
-				if (routine != null && Resume(mb, routine)) coroutines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(mb, routine));
-			}
+			StartPending();
 			Dispatch("Update");
 			foreach (KeyValuePair<MonoBehaviour, IEnumerator> c in coroutines.ToArray())
 			{
@@ -331,6 +325,7 @@ namespace UnityEngine
 			coroutines.RemoveAll(c => c.Key.destroyed);
 			foreach (WWW w in downloads.ToArray())
 				if (w.Step()) downloads.Remove(w);
+			StartPending(); // as in Unity, a script made in Update starts before its first physics step
 			PhysicsStep();
 			Dispatch("LateUpdate");
 			windows.Clear();
@@ -356,6 +351,17 @@ namespace UnityEngine
 			{
 				foreach (MonoBehaviour mb in Behaviours()) if (mb.awoken) Send(mb, "OnApplicationQuit");
 				quit = true;
+			}
+		}
+
+		static void StartPending()
+		{
+			foreach (MonoBehaviour mb in Behaviours())
+			{
+				if (!mb.awoken || mb.started || !Live(mb)) continue;
+				mb.started = true;
+				IEnumerator routine = Send(mb, "Start") as IEnumerator;
+				if (routine != null && Resume(mb, routine)) coroutines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(mb, routine));
 			}
 		}
 

@@ -148,6 +148,8 @@ public partial class LevelTests
 		Run(20);
 		Assert.False(global::Hero.isDeath);
 		Assert.True(Hero.position.y < y);
+		Key(KeyCode.W); // the new form's hero, made in the trigger, starts before it meets it
+		Assert.True(SelectTypeOfHero.hero.animation.IsPlaying("liquid_fear_fly"));
 
 		Run(300);
 		Key(KeyCode.Q);
