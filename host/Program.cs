@@ -5,7 +5,8 @@
 //   touch X Y [X Y]      one or two fingers down (TouchPhase.Began), and up (Ended) the next frame
 //   key NAME             a KeyCode name (Escape, Q, W, E) down for one frame
 //   wait N               N frames
-//   screen               the loaded scene, the visible texts, the clickable objects and the GUI drawn
+//   screen               the loaded scene, the visible texts, the clickable objects (with a colour a
+//                        script gave one) and the GUI drawn
 //   send OBJECT METHOD ARG   a native plugin's message to a GameObject by name ("quoted" if it
 //                        holds a space); it stands in for the ad and rating plugins
 //   quit                 ends the program as closing the app would
@@ -114,6 +115,8 @@ static class Program
 
 	static string N(float f) { return Math.Round(f).ToString(CultureInfo.InvariantCulture); }
 
+	static string C(float f) { return Math.Round(Math.Max(f, 0f), 2).ToString(CultureInfo.InvariantCulture); }
+
 	/// <summary>The loaded scene, its visible texts, clickable objects and what OnGUI drew.</summary>
 	static void Screen()
 	{
@@ -121,7 +124,11 @@ static class Program
 		foreach (var t in Player.VisibleTexts())
 			Console.WriteLine("text \"" + t.Key.Replace("\n", "\\n") + "\" " + N(t.Value.x) + " " + N(t.Value.y));
 		foreach (var o in Player.Clickables())
-			Console.WriteLine("object \"" + o.Key.name + "\" " + N(o.Value.x) + " " + N(o.Value.y) + " " + N(o.Value.width) + " " + N(o.Value.height));
+		{
+			Color? tint = Player.Tint(o.Key);
+			Console.WriteLine("object \"" + o.Key.name + "\" " + N(o.Value.x) + " " + N(o.Value.y) + " " + N(o.Value.width) + " " + N(o.Value.height)
+				+ (tint == null ? "" : " colour " + C(tint.Value.r) + " " + C(tint.Value.g) + " " + C(tint.Value.b)));
+		}
 		foreach (Player.Drawing d in Player.Drawn)
 			Console.WriteLine("gui " + d.Kind + " \"" + d.Text.Replace("\n", "\\n") + "\" " + N(d.Rect.x) + " " + N(d.Rect.y) + " " + N(d.Rect.width) + " " + N(d.Rect.height) + " " + d.Style);
 		Console.WriteLine("end");

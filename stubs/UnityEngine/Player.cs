@@ -172,6 +172,13 @@ namespace UnityEngine
 			return list;
 		}
 
+		/// <summary>The colour a script gave the object's material, or null while it has none.</summary>
+		public static Color? Tint(GameObject go)
+		{
+			Material m = go.GetComponent<Renderer>().Shared;
+			return m != null && m.Tinted ? m.color : (Color?)null;
+		}
+
 		/// <summary>Where a world point shows on the camera's screen, orthographic or in perspective.</summary>
 		static Vector2 ToScreen(Camera cam, Vector3 world)
 		{
@@ -204,6 +211,8 @@ namespace UnityEngine
 			this.name = name;
 			if (texture != null) SetTexture("_MainTex", texture);
 		}
+
+		internal bool Tinted { get { return properties.ContainsKey("_Color"); } }
 	}
 
 	public partial class Font
@@ -228,6 +237,9 @@ namespace UnityEngine
 	{
 		/// <summary>The size of the object's mesh (a plane is 10 x 0 x 10); zero for a text.</summary>
 		public Vector3 meshSize;
+
+		/// <summary>The material as given, without making the renderer its own copy.</summary>
+		internal Material Shared { get { return _material; } }
 	}
 
 	public partial class Collider
