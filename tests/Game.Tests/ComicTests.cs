@@ -111,12 +111,7 @@ public class ComicTests
 		BaseWindow pages = NagController.nagWindow._innerWindow[0];
 		ScenePlay.Click(660, 500);
 		Assert.Equal(0f, pages.Position.x);
-		Player.MouseMove(800, 500);
-		Player.MouseDown(0);
-		ScenePlay.Frames(1);
-		Player.MouseMove(500, 500);
-		ScenePlay.Frames(1);
-		Player.MouseUp(0);
+		Player.Drag(800, 500, 500, 500);
 		ScenePlay.Frames(20);
 		Assert.Equal(1, Nag.currentPage);
 		Assert.Equal(pages.cluePoints[1].x, pages.Position.x, 2);
