@@ -22,7 +22,7 @@ public class AnimationController : MonoBehaviour
 	public static int currentIndex=0;
 	void Start()
 	{
-		currentIndex=0;
+		currentIndex=-1;
 		_defScale = transform.localScale;
 		_minusScale = new Vector3(-1*transform.localScale.x,transform.localScale.y,transform.localScale.z);
 	   		if(dopAnimNames.Length!=default(int))
@@ -39,6 +39,7 @@ public class AnimationController : MonoBehaviour
 			{
 				foreach (string item in blinkAnimNames) 
 				{
+					if(item == " ")continue;
 					animation[item].layer=2;
 				}
 			}
@@ -68,6 +69,7 @@ public class AnimationController : MonoBehaviour
 					_liquidUp=0;
 					_currentMov = movAnimNames[12];
 					animation.Play(_currentMov);
+					animation[_currentMov].speed=speed;
 				}
 			}
 		}

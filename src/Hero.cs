@@ -61,11 +61,11 @@ public partial class Hero : MonoBehaviour {
     private Vector3 _saveVelosity; //переменная переменная хранит скорость в случае входа камня в состояние смерти, когда скорость обнуляется
 
     /// <summary>
-    /// Keys are the only values SwitchAngle returns apart from -1. The lookup in Update throws if
-    /// _angle is ever -1, so a surface angle outside every sector must never reach it.
+    /// Keys are the values SwitchAngle returns, -1 (a steep surface, outside every sector) included,
+    /// so the lookup in Update finds every angle a probe can store.
     /// </summary>
     private Dictionary<int, float> _runoffDistanse = new Dictionary<int, float>(){
-        {0, 1f}, {30, 1f}, {45, 1f}, {60, 1f}, {330,1f}, {315,1f}, {300,1f}
+        {0, 1f}, {30, 1f}, {45, 1f}, {60, 1f}, {330,1f}, {315,1f}, {300,1f}, {-1, 1f}
     }; // словарь для соответствия длина луча соответственно углу наклона поверхности
 
     /// <summary>

@@ -85,8 +85,8 @@ public class PullObject : StandardObject {
 					Vector3 pos = transform.position;
 					pos.y -= 0.4f;
 					// Each frame the hero moves 5 * deltaTime of the gap toward a point 0.4 below
-					// the magnet.
-					_target.transform.Translate((pos - _target.transform.position)*Time.deltaTime*5);
+					// the magnet, along the world's axes as the gap is measured.
+					_target.transform.Translate((pos - _target.transform.position)*Time.deltaTime*5, Space.World);
 					_target.transform.rotation = transform.parent.rotation;
 					// Press reads drag 1000 as "held by a magnet".
 					_target.rigidbody.drag = 1000;

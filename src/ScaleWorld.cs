@@ -44,8 +44,8 @@ public class ScaleWorld : MonoBehaviour {
 		// 0.067*18.5, about 13.72.
 		_minZ = _defZ + (_defRatio - (float)Screen.height/(float)Screen.width)*_unitZ;
 		
-		// Any ratio below 0.76, not only 4:3, takes the fixed value.
-		if(((float)Screen.height/(float)Screen.width-0.75f)<0.01f)
+		// Only a 4:3 screen (a ratio within 0.01 of 0.75) takes the fixed value.
+		if(Mathf.Abs((float)Screen.height/(float)Screen.width-0.75f)<0.01f)
 		{
 			_minZ =_minZ_IOS; 
 		}

@@ -259,17 +259,17 @@ public class SelectTypeOfHero : MonoBehaviour
                 menuEnabled = true;
         }
         #region select_hero
-        if (Input.GetKeyDown(KeyCode.Q) && Hero.type != GlobalGameEnum.heroEnum.Aero && !Pause.IsPaused)
+        if (Input.GetKeyDown(KeyCode.Q) && Hero.type != GlobalGameEnum.heroEnum.Aero && !buttonsLocked && !SmoothFollow2D.isLock && hero != null && !Pause.IsPaused)
         {
             ChangeHero(GlobalGameEnum.heroEnum.Aero);
         }
 
-        if (Input.GetKeyDown(KeyCode.W) && Hero.type != GlobalGameEnum.heroEnum.Liquid && !Pause.IsPaused)
+        if (Input.GetKeyDown(KeyCode.W) && Hero.type != GlobalGameEnum.heroEnum.Liquid && !buttonsLocked && !SmoothFollow2D.isLock && hero != null && !Pause.IsPaused)
         {
             ChangeHero(GlobalGameEnum.heroEnum.Liquid);
         }
 
-        if (Input.GetKeyDown(KeyCode.E) && Hero.type != GlobalGameEnum.heroEnum.Solid && !Pause.IsPaused)
+        if (Input.GetKeyDown(KeyCode.E) && Hero.type != GlobalGameEnum.heroEnum.Solid && !buttonsLocked && !SmoothFollow2D.isLock && hero != null && !Pause.IsPaused)
         {
             ChangeHero(GlobalGameEnum.heroEnum.Solid);
         }
@@ -344,7 +344,16 @@ public class SelectTypeOfHero : MonoBehaviour
         {
             // The bonus is split evenly across the animation frames, so AddTime(10) with 20 frames
             // adds 0.5 seconds per frame. Once the clock has reached 0 it is never raised again.
-            deltaTime = (float)time / timeAnimationFrames;
+            // A bonus still being added carries its rest into the new one, and the flash starts
+            // again from white toward the bonus yellow.
+            deltaTime = ((float)time + (isTimeAnimating ? deltaTime * (timeAnimationFrames - currentFrame) : 0)) / timeAnimationFrames;
+            if (isTimeAnimating && currentFrame >= timeAnimationFrames * 0.5f)
+            {
+                _deltaB = -_deltaB;
+                _deltaR = -_deltaR;
+                _deltaG = -_deltaG;
+            }
+            currentColor = timeColor;
             isTimeAnimating = true;
             currentFrame = 0;
         }

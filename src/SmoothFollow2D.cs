@@ -125,6 +125,7 @@ public class SmoothFollow2D : MonoBehaviour {
 			if(Mathf.Abs(_tempTarget.position.x - _tempPosition.x)<0.1f && _tempTarget == target)
 			{
 				_tempTarget = null;
+				isLock = false;
 			}
 		}
 	}		

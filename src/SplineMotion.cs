@@ -43,7 +43,7 @@ public class SplineMotion : MonoBehaviour
 	
 	private void Start()
 	{
-		// The static flag is set on the first Start and flipped back when the application quits.
+		// The static flag is set on the first Start and cleared when the application quits.
 		if(!debugFlag)
 		{
 			debugFlag = !debugFlag;
@@ -115,10 +115,10 @@ public class SplineMotion : MonoBehaviour
 				_counterDot = 0;
 			}
 		} else {
-			if(_factor < 0)
+			if(_factor < 0 && _counterDot != points.Length-1)
 			{
-				// Backward moves read the time entry one below the index, so time and delay need
-				// one entry per point.
+				// Backward moves read the time entry one below the index; the move to the last
+				// point reads its own, so time and delay need one entry per point.
 				Speed(_counterDot-1);
 			} else {
 				Speed(_counterDot);
@@ -160,6 +160,6 @@ public class SplineMotion : MonoBehaviour
 	
 	private void OnApplicationQuit()
 	{		
-		debugFlag = !debugFlag;
+		debugFlag = false;
 	}
 }

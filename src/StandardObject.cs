@@ -31,9 +31,12 @@ public class StandardObject : MonoBehaviour {
 		if(constantly || startType == startEnum.Work)
 			return;
 		
-		if(startType == startEnum.Delay)
+		if(startType == startEnum.Delay) {
+			// Off for the first delay, with the closing clip as current, so nothing plays yet.
 			_itWorks = false;
-		else
+			_delay = Time.time + delay;
+			return;
+		} else
 			_itWorks = true;
 		
 		_currentIndex = 1;

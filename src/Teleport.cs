@@ -39,8 +39,9 @@ public class Teleport : StandardObject {
 
 	private void LateUpdate()
 	{
-		// In Timer mode the destination changes every changeTime seconds even without contact.
-		if(change == changeEnum.Timer) {
+		// In Timer mode the destination changes every changeTime seconds even without contact; a
+		// pad with no targets has none to change.
+		if(change == changeEnum.Timer && targets.Length != 0) {
 			if(_changeTime > Time.time)
 				return;
 			

@@ -9,7 +9,7 @@ namespace UnityEngine
 
 	public class GUIStyleState
 	{
-		public Color textColor { set { } }
+		public Color textColor { get; set; }
 	}
 
 	public class GUIStyle

@@ -289,6 +289,8 @@ namespace UnityEngine
 		/// <summary>Moves along the object's own axes.</summary>
 		public void Translate(Vector3 translation) { position += Quaternion.Rotate(rotation, translation); }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
+		/// <summary>Moves along the world's axes, or the object's own ones.</summary>
+		public void Translate(Vector3 translation, Space relativeTo) { if (relativeTo == Space.World) position += translation; else Translate(translation); }
 
 		/// <summary>Turns about the object's own axes.</summary>
 		public void Rotate(Vector3 eulerAngles) { localRotation = Quaternion.Mul(localRotation, Quaternion.Euler(eulerAngles)); }

@@ -27,6 +27,8 @@ namespace UnityEngine
 
 	public enum KeyCode { Escape = 27, E = 101, Q = 113, W = 119 }
 
+	public enum Space { World, Self }
+
 	public static class Input
 	{
 		internal static Vector3 mouse;

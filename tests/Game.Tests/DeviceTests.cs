@@ -27,6 +27,18 @@ public partial class LevelTests
 		Assert.InRange(DeathY("Liquid"), -3.25f, -1.75f);
 	}
 
+	[Fact]
+	public void AFireThatStartsDelayedRestsForItsDelayFirst()
+	{
+		Start(4, 0);
+		Device("fire").GetComponent<Killer>().startType = StandardObject.startEnum.Delay;
+		Run(10);
+		Assert.False(Device("fire").transform.FindChild("flame1").gameObject.particleEmitter.emit);
+		Assert.False(Device("fire").animation.IsPlaying("fire_close"));
+		Run(150);
+		Assert.True(Device("fire").transform.FindChild("flame1").gameObject.particleEmitter.emit);
+	}
+
 	static GameObject Beam { get { return Device("laser").transform.FindChild("Cube").gameObject; } }
 
 	[Fact]
@@ -54,6 +66,17 @@ public partial class LevelTests
 		Run(100);
 		Assert.Same(Device("devices").transform, Hero.parent);
 		Assert.Equal(1000f, SelectTypeOfHero.hero.rigidbody.drag);
+		Assert.Equal(2.1f, Hero.position.y, 1);
+
+		Start(6, 0); // the same magnet, under a parent turned half round about it
+		Transform devices = Device("devices").transform;
+		devices.position = new Vector3(0f, 5f, 0f);
+		devices.rotation = Quaternion.Euler(0f, 0f, 180f);
+		Run(300);
+		Key(KeyCode.Q);
+		Run(350);
+		Key(KeyCode.E);
+		Run(100);
 		Assert.Equal(2.1f, Hero.position.y, 1);
 	}
 
@@ -143,6 +166,21 @@ public partial class LevelTests
 		Assert.Equal(0.35f, Hero.position.y - platform.position.y, 2);
 		Until(() => platform.position.y > -1.51f);
 		Assert.Equal(0.35f, Hero.position.y - platform.position.y, 2);
+	}
+
+	[Fact]
+	public void ALiftThatGoesBackAndForthTakesEachLegsOwnTime()
+	{
+		Start(15, 0);
+		Transform platform = Device("platform").transform;
+		SplineMotion lift = platform.GetComponent<SplineMotion>();
+		lift.loop = false;
+		lift.points = new[] { new Vector2(0f, -1.5f), new Vector2(0f, -2.5f), new Vector2(0f, -5f) };
+		lift.time = new[] { 1f, 1f, 5f };
+		lift.delay = new[] { 0f, 0f, 0f };
+		Until(() => platform.position.y < -2.49f);
+		Run(50); // a second of the five the last leg takes
+		Assert.Equal(-3f, platform.position.y, 1);
 	}
 
 	[Fact]

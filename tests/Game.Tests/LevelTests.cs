@@ -137,6 +137,29 @@ public partial class LevelTests
 	}
 
 	[Fact]
+	public void ASecondBonusWhileTheFirstIsAddedAddsBothAndTheClockTurnsWhiteAgain()
+	{
+		Start(1, 300);
+		Keep();
+		Hud.AddTime(15);
+		Run(15);
+		Hud.AddTime(15);
+		Run(25);
+		Assert.Equal(time + 30f - 0.8f, Hud.levelTime, 1);
+		Color clock = Hud.mySkin.GetStyle("time_768").normal.textColor;
+		Assert.Equal(new Vector3(1f, 1f, 1f), Rgb(clock));
+	}
+
+	[Fact]
+	public void TheFormKeysWaitWhileTheTutorialLocksTheButtons()
+	{
+		Start(3, 0);
+		Until(() => Hud.buttonsLocked);
+		Key(KeyCode.Q);
+		Assert.Equal(GlobalGameEnum.heroEnum.Solid, global::Hero.type);
+	}
+
+	[Fact]
 	public void FearAndCuriosityStopTheHeroForTheirClipAndItGoesOn()
 	{
 		Start(1, 30);

@@ -13,6 +13,7 @@ public class TutorialTests
 		host.Run("--scene 3", "wait 80", "screen", "wait 100", "screen", "wait 100", "screen", "click 535 714", "wait 50", "screen", "quit");
 		var screens = host.Screens;
 		Assert.Contains("This is you", screens[0].Texts);
+		Assert.Contains("object \"hero\" 480 352 64 64", screens[0].Lines); // the camera's pan to the hero ends on it
 		Assert.Contains("Take the rubber duck", screens[1].Texts);
 		Assert.Contains("Rise as air to the portal", screens[2].Texts);
 		Assert.Contains(screens[2].Gui, l => l.EndsWith(" arrowRight"));
