@@ -195,7 +195,7 @@ public class EnglishStrings
         d.Add("Super high speed", "Super high speed");
         d.Add("Complete all floors in time", "Complete all floors in time");
         //ach21
-        d.Add("To see more, tap on the magnifying glass.", "To see more tap the magnifying glass.\u0080\u0082");
+        d.Add("To see more, tap on the magnifying glass.", "To see more tap the magnifying glass.");
         //collections
         //col01
         d.Add("Demon's Torn Slippers", "Demon's Torn Slippers");

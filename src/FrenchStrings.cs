@@ -28,7 +28,7 @@ public class FrenchStrings
 		dictionary.Add("Custom cursor", "Curseur personnalisГ©");
 		dictionary.Add("Window mode", "Mode fenГЄtre");
 		dictionary.Add("Full screen mode", "Mode plein Г©cran");
-		dictionary.Add("Options", "Options de");
+		dictionary.Add("Options", "Options");
 		// A "\n" inside a value is a hand-placed line break for the on-screen layout. Rewording
 		// the text may mean moving the breaks.
 		dictionary.Add("Do you really want to leave the game?", "Voulez-vous vraiment \nquitter le jeu?");
@@ -133,7 +133,7 @@ public class FrenchStrings
 		dictionary.Add("Half way passed", "A mi-chemin");
 		dictionary.Add("Pass the second floor", "Passez le deuxieme etage");
 		dictionary.Add("Mystery solved", "Mystere resolu");
-		dictionary.Add("Pass the fourth floor", "Terminez le quatrieme niveau bonus");
+		dictionary.Add("Pass the fourth floor", "Terminez le quatrieme etage");
 		dictionary.Add("Burst of energy", "Deploiement d'energie");
 		dictionary.Add("Collect 30 magic energy clots", "Collectez 30 grumeaux \n d'energie magique");
 		dictionary.Add("Mega-power", "Mega-puissance");
@@ -169,7 +169,7 @@ public class FrenchStrings
 		dictionary.Add("Complete all of the fourth-floor levels in time", "Terminez tous les niveaux du \n quatriГЁme Г©tage dans le temps imparti");
 		dictionary.Add("Super high speed", "Hyper rapide");
 		dictionary.Add("Complete all floors in time", "Terminez tous les Г©tages \n dans le temps imparti");
-		dictionary.Add("To see more, tap on the magnifying glass.", "Touchez la loupe pour afficher plus d'informations.ВЂВ‚");
+		dictionary.Add("To see more, tap on the magnifying glass.", "Touchez la loupe pour afficher plus d'informations.");
 		dictionary.Add("Demon's Torn Slippers", "Pantoufles usees de demon");
 		dictionary.Add("Fairy's Battered Slippers", "Pantoufles abimees de fee");
 		dictionary.Add("Unicorn's Leaky Slippers", "Pantoufles permeables de licorne");
@@ -198,7 +198,7 @@ public class FrenchStrings
 		dictionary.Add("If you get in teleport, you will continue your  movement , but elsewhere.", "Entrez dans le teleporteur \npour vous deplacer ailleurs.");
 		dictionary.Add("The color of the teleport indicates the direction in which you will travel.", "La couleur du teleporteur indique \nla direction dans laquelle vous voyagez.");
 		dictionary.Add("Laser`s beam is dangerous to any form. DonвЂ™t get into it!", "Le faisceau laser est toujours dangereux.  \nEvitez-le !");
-		dictionary.Add("They can`t harm stone form.", "Les boules de feu vous blessent \nlorsque vous etes en pierres.");
+		dictionary.Add("They can`t harm stone form.", "Les boules de feu ne vous blessent pas \nlorsque vous etes en pierre.");
 		dictionary.Add("Shoots fireballs!", "Tire des boules de feu !");
 		dictionary.Add("He will pull stone form only.", "Magnetise uniquement la pierre.");
 		dictionary.Add("Purchase a beaker with magic energy clots", "Achetez un gobelet de grumeaux d'energie magique");

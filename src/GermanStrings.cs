@@ -15,7 +15,7 @@ public class GermanStrings
                 {"Options","Optionen"},
 
                 //EndGameMenu
-                {"Do you really want to leave the game?","Wollen Sie wirklich, \num das Spiel zu verlassen?"},
+                {"Do you really want to leave the game?","Wollen Sie wirklich \ndas Spiel verlassen?"},
 
                 //NotReleedMenu
                 {"Coming soon","Demnächst"},
@@ -30,16 +30,16 @@ public class GermanStrings
     
                 // InAppShop
                 {"Restore","Wiederherstellen"},
-                {"Cancel","Kündigen"},
+                {"Cancel","Abbrechen"},
 
     
                 // Achievment
-                {"Score","Partitur"},
+                {"Score","Punkte"},
                 {"Are you sure?","Sind Sie sicher?"},
                 {"Really?","Wirklich?"},
 
                 //ExchangeMenu
-                {"You must gather more energy.\nDo you want to buy it?","Sie haben noch genug\nMagie Energieklumpen.\nWillst du kaufen?"},
+                {"You must gather more energy.\nDo you want to buy it?","Sie haben nicht genug\nMagie Energieklumpen.\nWillst du kaufen?"},
 
     
     
@@ -94,7 +94,7 @@ public class GermanStrings
                 {"Buy full version","Vollversion\nkaufen"},
                 {"Extras","Extras"},
                 {"Options/Settings","Optionen/Einstellungen"},
-                {"Credits","Guthaben"},
+                {"Credits","Credits"},
                 {"Help/Contols","Hilfe/Steuerung"},
                 {"Options/Preferences","Optionen/Präferenzen"},
                 {"Play","Spielen"},
@@ -133,11 +133,11 @@ public class GermanStrings
                 {"Close","Schließen"},
                 
                 // OutStoryMenu
-                {"Skip","Berspringen"},
+                {"Skip","Überspringen"},
     
                 {"External data downloading via wi-fi","Herunterladen externer Daten über WLAN"},
                 {"Download now","Jetzt herunterladen"},
-                {"Download later","Später herunterladenr"},
+                {"Download later","Später herunterladen"},
     
                 {"Rate the app","App bewerten"},
                 {"Rate it now","Jetzt bewerten"},
@@ -260,7 +260,7 @@ public class GermanStrings
                 },
                 {
                     "Pass the fourth floor",
-                    "Pass the fourth floor"
+                    "Absolviere das vierte Stockwerk"
                 },
                 {
                     "Burst of energy",
@@ -401,7 +401,7 @@ public class GermanStrings
                 // CardTooltipGUI
                 {
                     "To see more, tap on the magnifying glass.",
-                    "Um mehr zu lesen, tippen Sie auf \n das Vergrößerungsglas.\u0080\u0082"
+                    "Um mehr zu lesen, tippen Sie auf \n das Vergrößerungsglas."
                 },
                 {
                     "Demon's Torn Slippers",
@@ -461,7 +461,7 @@ public class GermanStrings
                 },
                 {
                     "Druid's Staff",
-                    "Dienerschaft des Druiden"
+                    "Stab des Druiden"
                 },
 
 		 // ShowTip
@@ -497,7 +497,7 @@ public class GermanStrings
                 },
                 {
                     "Be careful – some platforms shift.",
-                    "Orsichtig - manche Plattformen heben sich."
+                    "Vorsichtig - manche Plattformen heben sich."
                 },
 
                 {

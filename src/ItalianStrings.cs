@@ -131,7 +131,7 @@ public class ItalianStrings
 		dictionary.Add("Half way passed", "A meta strada");
 		dictionary.Add("Pass the second floor", "Supera il secondo piano");
 		dictionary.Add("Mystery solved", "Mistero risolto");
-		dictionary.Add("Pass the fourth floor", "Completa il quarto livello bonus");
+		dictionary.Add("Pass the fourth floor", "Completa il quarto piano");
 		dictionary.Add("Burst of energy", "Esplosione di energia");
 		dictionary.Add("Collect 30 magic energy clots", "Recupera 30 globi \n di energia magica");
 		dictionary.Add("Mega-power", "Mega-potere");
@@ -167,7 +167,7 @@ public class ItalianStrings
 		dictionary.Add("Complete all of the fourth-floor levels in time", "Completa in tempo tutti i livelli del quarto piano");
 		dictionary.Add("Super high speed", "Ultravelocità");
 		dictionary.Add("Complete all floors in time", "Completa in tempo tutti i piani");
-		dictionary.Add("To see more, tap on the magnifying glass.", "Tocca la lente d'ingrandimento \n per visualizzare i dettagli.\u0080\u0082");
+		dictionary.Add("To see more, tap on the magnifying glass.", "Tocca la lente d'ingrandimento \n per visualizzare i dettagli.");
 		dictionary.Add("Demon's Torn Slippers", "Pantofole demoniache strappate");
 		dictionary.Add("Fairy's Battered Slippers", "Pantofole di fata rovinate");
 		dictionary.Add("Unicorn's Leaky Slippers", "Pantofole di unicorno bucate");

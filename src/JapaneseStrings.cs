@@ -129,7 +129,7 @@ public class JapaneseStrings
 		d.Add("Half way passed", "半分クリア");
 		d.Add("Pass the second floor", "2階をクリアする");
 		d.Add("Mystery solved", "謎が解けました");
-		d.Add("Pass the fourth floor", "4つのボーナス \n レベルを完了する");
+		d.Add("Pass the fourth floor", "4階をクリアする");
 		d.Add("Burst of energy", "エネルギーバースト");
 		d.Add("Collect 30 magic energy clots", "マジックエネルギー \n クロットを30集める");
 		d.Add("Mega-power", "メガパワー");
@@ -166,7 +166,7 @@ public class JapaneseStrings
 		d.Add("Complete all of the fourth-floor levels in time", "制限時間内に4階の全 \n レベルを完了します");
 		d.Add("Super high speed", "超高速");
 		d.Add("Complete all floors in time", "制限時間内にすべての階 \n の全レベルを完了します");
-		d.Add("To see more, tap on the magnifying glass.", "その他を参照するには虫メガネをタップします\u0080\u0082");
+		d.Add("To see more, tap on the magnifying glass.", "その他を参照するには虫メガネをタップします");
 		d.Add("Demon's Torn Slippers", "悪魔のトーンのスリッパ");
 		d.Add("Fairy's Battered Slippers", "妖精のボロボロのスリッパ");
 		d.Add("Unicorn's Leaky Slippers", "ユニコーンの水漏れスリッパ");

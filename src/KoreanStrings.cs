@@ -30,13 +30,12 @@ public class KoreanStrings
 		// when the text changes.
 		d.Add("Are you sure you want to start a new game? The game progress will be lost!", "정말로 게임을 새로\n시작하시겠습니까?\n게임 진행 내용을\n잃게 됩니다!");
 		d.Add("Do you want to unlock the bonus level for… ?", "...에 대한 보너스 레벨의 잠금을\n해제하시겠습니까?");
-		// The trailing tab is part of the value and reaches whatever displays it.
-		d.Add("Do you want to unlock all bonus levels for… ?", "...에 대한 모든 보너스 레벨의 잠금을\n해제하시겠습니까?\t");
+		d.Add("Do you want to unlock all bonus levels for… ?", "...에 대한 모든 보너스 레벨의 잠금을\n해제하시겠습니까?");
 		d.Add("Restore", "복구");
 		d.Add("Cancel", "취소");
 		d.Add("Score", "점수");
 		d.Add("Are you sure?", "계속 하시겠습니까?");
-		// This value also ends in a tab, while the value for "no" ends in a space. That padding is
+		// This value ends in a tab, while the value for "no" ends in a space. That padding is
 		// part of the stored text.
 		d.Add("Really?", "정말?\t");
 		d.Add("You must gather more energy.\nDo you want to buy it?", "당신은 충분히 마법의\n클러스터가 없습니다.\n싶으세요?");
@@ -125,7 +124,7 @@ public class KoreanStrings
 		d.Add("Half way passed", "절반 통과");
 		d.Add("Pass the second floor", "2층 통과");
 		d.Add("Mystery solved", "미스테리를 풀었습니다.");
-		d.Add("Pass the fourth floor", "4개의 보너스 레벨을 완료하세요.");
+		d.Add("Pass the fourth floor", "4층 통과");
 		d.Add("Burst of energy", "에너지 버스트");
 		d.Add("Collect 30 magic energy clots", "매직 에너지 덩어리 \n 30개 수집");
 		d.Add("Mega-power", "메가 파워");
@@ -162,7 +161,7 @@ public class KoreanStrings
 		d.Add("Complete all of the fourth-floor levels in time", "모든 사층 레벨을 시간 내에 완료함");
 		d.Add("Super high speed", "번개돌이");
 		d.Add("Complete all floors in time", "모든 층을 시간 내에 완료함");
-		d.Add("To see more, tap on the magnifying glass.", "추가 내용 확인은 확대경을 누르세요\u0080\u0082");
+		d.Add("To see more, tap on the magnifying glass.", "추가 내용 확인은 확대경을 누르세요");
 		d.Add("Demon's Torn Slippers", "악마의 찟어진 슬리퍼");
 		d.Add("Fairy's Battered Slippers", "요정의 너덜너덜한 슬리퍼");
 		d.Add("Unicorn's Leaky Slippers", "유니콘의 물 새는 슬리퍼");

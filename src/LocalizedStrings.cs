@@ -17,7 +17,7 @@ public class LocalizedStrings
     static LocalizedStrings() {
         dictionary["Custom cursor"] = "Aangepaste cursor";
         dictionary["Window mode"] = "Venster modus";
-        dictionary["Full screen mode"] = "Fullscreen mode";
+        dictionary["Full screen mode"] = "Volledig scherm";
         dictionary["Options"] = "Opties";
         // A "\n" inside a value forces a line break where the text is shown. Line breaks in keys
         // and values are independent of each other.
@@ -27,10 +27,10 @@ public class LocalizedStrings
         // The key ends with a single ellipsis character (U+2026), not three periods. The value
         // uses three periods, so the two lengths differ.
         dictionary["Do you want to unlock the bonus level for… ?"] = "Wil je het bonuslevel\nvrijspelen voor... ?";
-        dictionary["Do you want to unlock all bonus levels for… ?"] = "Wil je alle bonuslevels\nvrijspelen voor... ?\t";
+        dictionary["Do you want to unlock all bonus levels for… ?"] = "Wil je alle bonuslevels\nvrijspelen voor... ?";
         dictionary["Restore"] = "Herstellen";
         dictionary["Cancel"] = "Annuleren";
-        dictionary["Score"] = "Partituur";
+        dictionary["Score"] = "Score";
         dictionary["Are you sure?"] = "Weet je het zeker?";
         dictionary["Really?"] = "Echt waar?";
         // This key contains a "\n" line break. The caller's text must include the same break to
@@ -127,7 +127,7 @@ public class LocalizedStrings
         dictionary["Half way passed"] = "Half voltooid";
         dictionary["Pass the second floor"] = "Voltooi de tweede verdieping";
         dictionary["Mystery solved"] = "Mysterie opgelost";
-        dictionary["Pass the fourth floor"] = "Voltooi het vierde bonuslevel";
+        dictionary["Pass the fourth floor"] = "Voltooi de vierde verdieping";
         dictionary["Burst of energy"] = "Energie-uitbarsting";
         dictionary["Collect 30 magic energy clots"] = "Verzamel 30 magische energieklonten";
         dictionary["Mega-power"] = "Megakracht";
@@ -165,7 +165,7 @@ public class LocalizedStrings
         dictionary["Complete all of the fourth-floor levels in time"] = "Voltooi de levels van de vierde \n verdieping binnen de tijd";
         dictionary["Super high speed"] = "Supersnel";
         dictionary["Complete all floors in time"] = "Voltooi alle levels binnen de tijd";
-        dictionary["To see more, tap on the magnifying glass."] = "Tik op het vergrootglas voor meer.\u0080\u0082";
+        dictionary["To see more, tap on the magnifying glass."] = "Tik op het vergrootglas voor meer.";
         dictionary["Demon's Torn Slippers"] = "Doornen demonslippers";
         dictionary["Fairy's Battered Slippers"] = "Beschadigde elfenslippers";
         dictionary["Unicorn's Leaky Slippers"] = "Lekkende eenhoornslippers";

@@ -16,7 +16,7 @@ public class Ru
         { "Coming soon", "Скоро" },
         { "Are you sure you want to start a new game? The game progress will be lost!", "Вы уверены, что хотите начать\nновую игру?\nВаш прогресс по игре будет утерян." },
 		{ "Do you want to unlock the bonus level for… ?", "Вы хотите открыть\nбонусный" + " уровень за … ?"},
-		{ "Do you want to unlock all bonus levels for… ?", "Вы хотите открыть\nвсе бонусные уровни за … ?\t"},
+		{ "Do you want to unlock all bonus levels for… ?", "Вы хотите открыть\nвсе бонусные уровни за … ?"},
 		{ "Restore", "Восстановить" },
 		{ "Cancel", "Отменить" },
 		{ "Score", "Счет" },
@@ -121,7 +121,7 @@ public class Ru
 
         { "Collected the maximum", "Максимум энергии" },
         { "Pass the first floor collecting maximum magic energy",
-			"Пройти второй этаж с максимальным\n количеством энергии"
+			"Пройти первый этаж с максимальным\n количеством энергии"
         },
 
         { "Half way passed", "Половина пути" },
@@ -217,7 +217,7 @@ public class Ru
         // увлекательные истории
         //
         { "To see more, tap on the magnifying glass.",
-			"Чтобы увидеть больше, нажмите на лупу.\u0080\u0082"
+			"Чтобы увидеть больше, нажмите на лупу."
         },
 
         { "Demon's Torn Slippers", "Порванные тапки демона" },

@@ -31,8 +31,8 @@ public class SpanishStrings
         od.Add("Are you sure you want to start a new game? The game progress will be lost!", "¿Seguro que deseas comenzar una\nnueva partida?\nSe perderá el progreso del juego.");
         od.Add("Do you want to unlock the bonus level for… ?", "¿Quieres desbloquear el nivel\nde bonus de …?");
         od.Add("Do you want to unlock all bonus levels for… ?", "¿Quieres desbloquear todos los niveles\nde bonus de …?");
-        od.Add("Restore", "Restablecer\t");
-        od.Add("Cancel", "C\tancelar");
+        od.Add("Restore", "Restablecer");
+        od.Add("Cancel", "Cancelar");
         od.Add("Score", "Resultado");
         od.Add("Are you sure?", "¿Estás seguro?");
         od.Add("Really?", "¿En serio?");
@@ -138,7 +138,7 @@ public class SpanishStrings
         od.Add("Pass the second floor", "Pasa la segunda planta");
         //ach03
         od.Add("Mystery solved", "Misterio resuelto");
-        od.Add("Pass the fourth floor", "Completa el cuarto nivel de bonificacion");
+        od.Add("Pass the fourth floor", "Completa la cuarta planta");
         //ach04
         od.Add("Burst of energy", "Aumento de energia");
         od.Add("Collect 30 magic energy clots", "Recoge 30 bolas \n de energia magica");
@@ -191,7 +191,7 @@ public class SpanishStrings
         od.Add("Super high speed", "Velocidad superalta");
         od.Add("Complete all floors in time", "Completa todas las plantas a tiempo");
         //ach21
-        od.Add("To see more, tap on the magnifying glass.", "Para ver más, toca la lupa.\u0080\u0082");
+        od.Add("To see more, tap on the magnifying glass.", "Para ver más, toca la lupa.");
         //collections
         //col01
         od.Add("Demon's Torn Slippers", "Zapatillas rasgadas del diablo");

@@ -55,6 +55,19 @@ public class LanguageTests
 	}
 
 	[Fact]
+	public void FrenchAndGermanTextsSayWhatTheEnglishOnesSay()
+	{
+		int[] firstFloor = { 3, 2, 1, 3, 3, 2, 1, 3, 2, 3, 1, 2, 0 };
+		HostRun french = new HostRun(MenuScene.Save(10, firstFloor));
+		french.Run("--scene 57 --language French", "wait 10", "click 509 153", "wait 30", "click 492 74", "wait 5", "screen", "quit");
+		Assert.Contains("Terminez le quatrieme etage", french.Screens[0].Texts);
+		HostRun german = new HostRun(MenuScene.Save(10, firstFloor));
+		german.Run("--scene 57 --language German", "wait 10", "click 509 153", "wait 30", "click 511 538", "wait 5", "screen", "quit");
+		Assert.Contains("Sie haben nicht genug\\nMagie Energieklumpen.\\nWillst du kaufen?", german.Screens[0].Texts);
+		Assert.DoesNotContain("[error]", french.Errors + german.Errors);
+	}
+
+	[Fact]
 	public void EveryFlagReachesItsTable()
 	{
 		string[] flags = { "227 485", "370 485", "513 485", "655 486", "798 486", "227 358", "370 358", "513 358", "655 358", "798 358" };
