@@ -42,8 +42,8 @@ public class BaseButton : BaseImage
     this.texturesPosition = textureRect;
     this.ChangeState(state);
     this.clickFunction = func;
-    // This constructor adds a collider only when none exists yet, unlike the other constructors,
-    // which always add one.
+    // ChangeState has added the collider unless the state is Lock, so each constructor adds one
+    // only when none exists yet.
     if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
       this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
@@ -54,7 +54,8 @@ public class BaseButton : BaseImage
     this.texturesPosition = textureRect;
     this.ChangeState(state);
     this.clickFunction = func;
-    this.collider = this.planeObj.AddComponent<BoxCollider>();
+    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+      this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
   
   public BaseButton(int textureNo, UnityEngine.Rect[] textureRect, UnityEngine.Vector3 pos, bool alpha, CommonInterface.ButtonState state, BaseButton.ClickFunction func, bool tappable)
@@ -64,7 +65,8 @@ public class BaseButton : BaseImage
     this.ChangeState(state);
     this.clickFunction = func;
     this.isTappable = tappable;
-    this.collider = this.planeObj.AddComponent<BoxCollider>();
+    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+      this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
   
   public BaseButton(int textureNo, UnityEngine.Rect[] textureRect, UnityEngine.Vector3 pos, bool alpha, CommonInterface.ButtonState state, BaseButton.ClickFunction func, bool tappable, bool onrelease)
@@ -75,7 +77,8 @@ public class BaseButton : BaseImage
     this.clickFunction = func;
     this.isTappable = tappable;
     this.onRelease = onrelease;
-    this.collider = this.planeObj.AddComponent<BoxCollider>();
+    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+      this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
 
   public void SetTextures(UnityEngine.Rect[] textureRect)
@@ -123,7 +126,7 @@ public class BaseButton : BaseImage
     }
     if (state != CommonInterface.ButtonState.Lock && (UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
     {
-      this.planeObj.AddComponent<BoxCollider>();
+      this.collider = this.planeObj.AddComponent<BoxCollider>();
     }
   }
  

@@ -126,6 +126,9 @@ public class ComicTests
 		HostRun host = new HostRun();
 		host.Run("--scene 58", "wait 2", "screen", "click 312 76", "click 90 76", "wait 3", "screen", "quit");
 		Assert.Contains("Buy full", host.Screens[0].Texts);
+		// Back holds one collider, which Lock would take away.
+		var objects = host.Screens[0].Lines.Where(l => l.StartsWith("object "));
+		Assert.Equal(objects.Distinct(), objects);
 		Assert.Contains("[log] More Games", host.Output);
 		Assert.Equal(57, host.Screens[1].Scene);
 		Assert.DoesNotContain("[error]", host.Errors);
