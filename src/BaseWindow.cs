@@ -296,7 +296,8 @@ public class BaseWindow
         {
           foreach (BaseImage image in this.images)
           {
-              image.Move(value - this.currentPosition);
+              if (image != null)
+                  image.Move(value - this.currentPosition);
           }
         }
         if (this.buttons != null && this.buttons.Length > 0)

@@ -401,9 +401,8 @@ public class OneElementScroll
             {
                 if (scrollY)
                 {
-                    // The vertical snap offset is computed but never applied, so vertical scrolls
-                    // stop wherever the steps ended.
                     float tmp_y = CommonInterface.ToPixelY(_points[nextPos].y)-CommonInterface.ToPixel(parent.Position.y, Screen.height);
+                    MoveWindow(new Vector2(0f, tmp_y));
                 }
                 else
                 {

@@ -194,8 +194,9 @@ public class Scroll
                 _time = Time.time - _startTime;
                 _distance = endTouch.position - _startPosition;
                 // Release speed is the drag distance over its time, scaled by screen height
-                // against the current graphic pack height; a zero duration gives infinite speed.
-                _speed = _distance * Screen.height / (CommonInterface.graphicPacks[CommonInterface.currentGraphicPack].y * _time * 90f);
+                // against the current graphic pack height; a press released in its own frame has no
+                // speed.
+                _speed = _time > 0f ? _distance * Screen.height / (CommonInterface.graphicPacks[CommonInterface.currentGraphicPack].y * _time * 90f) : Vector2.zero;
                 if (_scrollType == CommonInterface.ScollType.X)
                 {
                     _speed.y = 0;
@@ -255,7 +256,7 @@ public class Scroll
                     _first = true;
                     _time = Time.time - _startTime;
                     _distance = new Vector2(Input.mousePosition.x, Input.mousePosition.y) - _startPosition;
-                    _speed = _distance * Screen.height / (CommonInterface.graphicPacks[CommonInterface.currentGraphicPack].y * _time * 90f);
+                    _speed = _time > 0f ? _distance * Screen.height / (CommonInterface.graphicPacks[CommonInterface.currentGraphicPack].y * _time * 90f) : Vector2.zero;
                     if (_scrollType == CommonInterface.ScollType.X)
                     {
                         _speed.y = 0;
@@ -296,7 +297,7 @@ public class Scroll
                 _first = false;
                 if (_points != null)
                 {
-                    _second = true;
+                    _second = _scrollType != CommonInterface.ScollType.Both;
 
                     // The nearest point to the current position is chosen; only X or Y types
                     // align, Both does not.
@@ -310,7 +311,7 @@ public class Scroll
                                 minDist = _points[i].x - parent.Position.x;
                                 _distance.x = CommonInterface.ToPixelX(minDist);
                                 // The gap to the nearest point is covered in steps equal moves,
-                                // then Y is snapped exactly; X gets no final snap.
+                                // then the axis is snapped to the point.
                                 _speed.x = _distance.x / steps;
                                 curPos = i;
                             }
@@ -345,6 +346,11 @@ public class Scroll
                 {
                     float tmp_y = CommonInterface.ToPixelY(_points[curPos].y)-CommonInterface.ToPixel(parent.Position.y, Screen.height);
                     MoveWindow(new Vector2(0f, tmp_y));
+                }
+                if (_scrollType == CommonInterface.ScollType.X)
+                {
+                    float tmp_x = CommonInterface.ToPixelX(_points[curPos].x) - CommonInterface.ToPixel(parent.Position.x, Screen.width);
+                    MoveWindow(new Vector2(tmp_x, 0f));
                 }
                 _second = false;
                 ret= curPos;
