@@ -85,7 +85,7 @@ public virtual void Move(UnityEngine.Vector3 moveValue)
 		_textObj.renderer.material = CommonInterface.fontMaterials[fontNum];
 		_textObj.GetComponent<TextMesh>().font = CommonInterface.font[fontNum];
 		_textObj.renderer.material.SetColor("_Color", colorBase);
-		_textObj.GetComponent<TextMesh>().text = LanguageController.Translate(this._baseText);
+		_textObj.GetComponent<TextMesh>().text = this._text = LanguageController.Translate(this._baseText);
 	}
 
     /// <summary>

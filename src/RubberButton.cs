@@ -59,8 +59,8 @@ public class RubberButton
     this.clickFunction = func;
     BoxCollider collider = this.images[0].images[2].planeObj.AddComponent<BoxCollider>();
     collider.size = new UnityEngine.Vector3(collider.size.x * width / (width - CommonInterface.XToPercent(textureRect[0, 0].width) * 2f), collider.size.y, collider.size.z);
-    // This constructor starts with the Over look hidden.
-    for (int i = 0; i < 3; i++)
+    // This constructor starts with the Over look hidden, unless it starts in Over.
+    for (int i = 0; i < 3 && state != CommonInterface.ButtonState.Over; i++)
     {
         images[3].images[i].planeObj.renderer.enabled = false;
         images[3].images[i].rendering = false;
