@@ -15,11 +15,11 @@ public class AssetLoader : MonoBehaviour {
         // The version number 2 selects the cache entry, so the bundle is fetched again only when
         // this number changes.
         www = WWW.LoadFromCacheOrDownload(urlMax, 2);
+        yield return www;
         if (www.error != null) {
             Debug.Log(www.error);
             yield break;
         }
-        yield return www;
     }
     
     void OnGUI() {

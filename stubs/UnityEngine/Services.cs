@@ -111,7 +111,7 @@ namespace UnityEngine
 	/// </summary>
 	public class WWW : IDisposable
 	{
-		readonly string file;
+		readonly string file, url;
 		float _progress;
 		bool _isDone;
 		string _error;
@@ -122,13 +122,8 @@ namespace UnityEngine
 			Uri uri;
 			string path = Uri.TryCreate(url, UriKind.Absolute, out uri) ? uri.AbsolutePath : url;
 			file = Path.Combine(Runtime.serverFolder ?? "", path.TrimStart('/'));
-			if (!File.Exists(file))
-			{
-				_error = "404 Not Found: " + url;
-				_isDone = true;
-			}
-			else
-				Runtime.downloads.Add(this);
+			this.url = url;
+			Runtime.downloads.Add(this);
 		}
 
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
@@ -138,9 +133,15 @@ namespace UnityEngine
 		public string error { get { return _error; } }
 		public AssetBundle assetBundle { get { return _isDone && _error == null ? new AssetBundle(lines) : null; } }
 
-		/// <summary>One frame of the download: a quarter of the file.</summary>
+		/// <summary>One frame of the download: a quarter of the file; a missing file fails in the first, as a server's 404.</summary>
 		internal bool Step()
 		{
+			if (!File.Exists(file))
+			{
+				_error = "404 Not Found: " + url;
+				_isDone = true;
+				return true;
+			}
 			_progress = Math.Min(1f, _progress + 0.25f);
 			if (_progress < 1f) return false;
 			lines = File.ReadAllLines(file);
