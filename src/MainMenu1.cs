@@ -19,10 +19,10 @@ public class MainMenu1 : MonoBehaviour {
 
 	void Start () {
 	
-		// Integer division, so the scale only steps in whole multiples: an 800-pixel-wide screen
-		// gives 1, and a screen under 480 wide gives 0.
-		size = dSize * (Screen.width/480);
-		distance = dDistance * (Screen.width/480);
+		// The scale follows the width: an 800-pixel-wide screen gives about 1.67, and a screen
+		// under 480 wide gives less than 1.
+		size = dSize * (Screen.width/480f);
+		distance = dDistance * (Screen.width/480f);
 		w = (Screen.width-(size + distance)*kolvoW)*0.5f;
 		h = (Screen.height-(size + distance)*kolvoH + distance)*0.5f;
 		// From here distance is the step between button origins; w and h above need the bare gap.
@@ -40,7 +40,7 @@ public class MainMenu1 : MonoBehaviour {
 		for (int i = start; i < kolvo + 1; i++) {
 			x++;
 			// Starts a new row every five buttons.
-			if(i == 6 || i == 11 || i == 16 || i == 26 || i == 31 || i == 36 || i == 41 || i == 46 || i == 51)
+			if(i == 6 || i == 11 || i == 16 || i == 26 || i == 31 || i == 36 || i == 46 || i == 51)
 			{
 				y++;
 				x = 1;

@@ -29,6 +29,8 @@ namespace UnityEngine
 
 		public static string PersistentDataPath { set { Runtime.dataPath = value; } }
 		public static SystemLanguage Language { set { Runtime.language = value; } }
+		/// <summary>The screen's size in pixels (1024x768 until set; Reset puts it back).</summary>
+		public static void ScreenSize(int width, int height) { Screen.w = width; Screen.h = height; }
 		/// <summary>The folder that stands for the download server (WWW).</summary>
 		public static string ServerFolder { set { Runtime.serverFolder = value; } }
 		/// <summary>Print Debug.Log and script exceptions as they come.</summary>

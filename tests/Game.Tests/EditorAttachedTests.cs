@@ -88,6 +88,19 @@ public class EditorAttachedTests
 	}
 
 	[Fact]
+	public void MainMenu1OnAScreenUnder480WideStillHasButtonsToClick()
+	{
+		Open(57, () =>
+		{
+			Player.ScreenSize(320, 480);
+			new GameObject("Menu").AddComponent<MainMenu1>();
+		});
+		Click("level 7");
+		Assert.Equal(7, Application.loadedLevel);
+		Player.ScreenSize(1024, 768);
+	}
+
+	[Fact]
 	public void ChangePositionsRestartReloadsTheScene()
 	{
 		Open(5, () => new GameObject("Restart").AddComponent<ChangePositions>());
