@@ -188,15 +188,16 @@ public class Comics : MonoBehaviour
 
 			image.planeObj.transform.localScale = new Vector3(CommonInterface.textureDict["page_" + currentPage.ToString()].width*0.1f*CommonInterface.scale*pageScale[currentPage], 1, CommonInterface.textureDict["page_" + currentPage.ToString()].height*0.1f*CommonInterface.scale*pageScale[currentPage]);
 			
-			// Pages 3 and 4 rotate the same plane by -90 then +90, so after page 4 it is back to
-			// its starting angle.
+			// Pages 3 and 4 start from the angle of image_2, which is never turned: page 3 turns
+			// the plane by -90 and page 4 sets it back, so showing a page again turns it no further.
 			if(currentPage == 3)
 			{
+				image.planeObj.transform.rotation = image_2.planeObj.transform.rotation;
 				image.planeObj.transform.Rotate(0f, -90, 0f);
 			}
 			if(currentPage == 4)
 			{
-				image.planeObj.transform.Rotate(0f, 90, 0f);
+				image.planeObj.transform.rotation = image_2.planeObj.transform.rotation;
 			}
 		
 			phrase.Text = txtComics[currentPage];
@@ -226,6 +227,8 @@ public class Comics : MonoBehaviour
 				if (hit.transform.gameObject == skip._textObj)
 				{
 					SkipComics();
+					// The comic has ended; a fade-out at zero this frame must not turn past page 9.
+					return;
 				}
 			}
 		}

@@ -20,6 +20,8 @@ public class NagController : MonoBehaviour
         LanguageController.language = LanguageController.langEnum.English;
         MenuController.ChangeFont();
         delay = delayBase;
+        forward = true;
+        move = false;
         mat = material;
         nagWindow = new Nag();
         // Per-frame step so that totalFrames steps add up to one page width; uses totalFrames,

@@ -27,8 +27,9 @@ public class NagScrolling : BaseWindow {
 			this.cluePoints[4] = new Vector2(CommonInterface.XToPercent(-2440f), 0f);
 			deltaX = 610f;
 		}
-		// minPos uses the 610 layout's last page in both branches, while the 3:2 layout's last
-		// clue point is at -2750.
+		// minPos is the last page's place in both branches (the pages are 610 apart). The 3:2 clue
+		// points are larger because the scroll's final snap lands each at 1024 * scale /
+		// Screen.width of its value (about 0.89 at 3:2): -2750 settles near -2444, held at -2440.
 		minPos = new Vector2(CommonInterface.XToPercent(-2440f), 0f);
 		maxPos = new Vector2(0f, 0f);
 

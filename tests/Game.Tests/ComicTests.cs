@@ -121,6 +121,41 @@ public class ComicTests
 	}
 
 	[Fact]
+	public void TheNagLeftInASlideBackAndOpenedAgainSlidesForwardFromItsFirstPage()
+	{
+		ScenePlay.Start(58, NewFolder());
+		ScenePlay.Frames(445);
+		Assert.True(NagController.move && !NagController.forward);
+		ScenePlay.Click(90, 76);
+		ScenePlay.Frames(3);
+		((MainMenu)MenuController._windows[0]).NagClick();
+		ScenePlay.Frames(95);
+		BaseWindow pages = NagController.nagWindow._innerWindow[0];
+		Assert.Equal(1, Nag.currentPage);
+		Assert.Equal(1, pages.oneElementScroll.curPos);
+		Assert.Equal(pages.cluePoints[1].x, pages.Position.x, 2);
+	}
+
+	[Fact]
+	public void EscapeOnTheTurnedThirdPageLeavesTheLaterPagesUpright()
+	{
+		ScenePlay.Start(57, NewFolder());
+		ScenePlay.Click(509, 270);
+		ScenePlay.Frames(20);
+		Comics comic = Player.Scene().Select(g => g.GetComponent<Comics>()).First(c => c != null);
+		Func<GameObject> page = () => Player.Scene().First(g => g.renderer != null && comic.pages.Contains(g.renderer.material.mainTexture));
+		for (int i = 0; i < 2; i++) { ScenePlay.Click(512, 400); ScenePlay.Frames(12); }
+		Vector3 upright = page().transform.rotation.eulerAngles;
+		ScenePlay.Click(512, 400);
+		ScenePlay.Frames(12);
+		ScenePlay.Key(KeyCode.Escape);
+		ScenePlay.Click(512, 400);
+		ScenePlay.Frames(12);
+		Assert.Contains(Player.VisibleTexts(), t => t.Key == "One day, a little goofing off...");
+		Assert.Equal(upright, page().transform.rotation.eulerAngles);
+	}
+
+	[Fact]
 	public void TheNagScreenStartsOnItsOwnAndBuyFullOrBackWork()
 	{
 		HostRun host = new HostRun();
