@@ -183,7 +183,7 @@ public class LevelSelect : BaseWindow {
 			updates = 0;
 			isFloorClicked = true;
 			// Pixel distance between the current floor's anchor and the clicked one, later covered
-			// in 21 equal steps of dist/20 per frame.
+			// in 20 equal steps of dist/20 per frame.
 			dist = CommonInterface.ToPixelY(cluePoints[curStage].y) - CommonInterface.ToPixelY(cluePoints[MenuController.btnNum].y);
 			clickedFloor = MenuController.btnNum;
 		}
@@ -293,9 +293,9 @@ public class LevelSelect : BaseWindow {
 		
 		//Stage MOOOVE
 		if (isFloorClicked) {
-			// Steps 0 through 20 inclusive give 21 moves of dist/20, which slightly overshoots
-			// dist. Per-floor overlays stay hidden for the whole move.
-			if (updates <= 20) {
+			// Steps 0 through 19 give 20 moves of dist/20. Per-floor overlays stay hidden for the
+			// whole move.
+			if (updates < 20) {
 				oneElementScroll.MoveWindow(new Vector2(0, -dist/20));
 				updates++;
 				_innerWindow[1].Hide();
@@ -323,6 +323,8 @@ public class LevelSelect : BaseWindow {
 				// counters and the next-floor hint for the new floor.
 				curPoint = clickedFloor;
 				curStage = clickedFloor;
+				// The steps move whole pixels, so the window is set on the floor's stop exactly.
+				MoveTo(cluePoints[curPoint]);
 				
 				isFloorClicked = false;
 				

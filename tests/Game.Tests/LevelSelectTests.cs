@@ -40,6 +40,24 @@ public class LevelSelectTests
 	}
 
 	[Fact]
+	public void AClickedFloorScrollsToItsOwnStopAndBackWithoutDrift()
+	{
+		MenuScene.Start(MenuScene.Save(40, firstFloor));
+		ScenePlay.Click(509, 153);
+		LevelSelect select = (LevelSelect)MenuController._windows[1];
+		ScenePlay.Click(186, 740);
+		ScenePlay.Frames(30);
+		Assert.NotNull(ScenePlay.At("Children's room"));
+		Assert.Equal(select.cluePoints[3].y, select.Position.y, 4);
+		ScenePlay.Click(186, 250);
+		ScenePlay.Frames(30);
+		ScenePlay.Click(186, 200);
+		ScenePlay.Frames(30);
+		Assert.NotNull(ScenePlay.At("Library"));
+		Assert.Equal(select.cluePoints[1].y, select.Position.y, 4);
+	}
+
+	[Fact]
 	public void ALockedLevelIgnoresAClickAndAnOpenOneLoadsThroughTheLoadingScene()
 	{
 		HostRun host = new HostRun(MenuScene.Save(40, firstFloor.Concat(new[] { 1 }).ToArray()));
