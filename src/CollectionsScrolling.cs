@@ -293,8 +293,7 @@ public class CollectionsScrolling : BaseWindow
 				num++;
 			}
 		}
-		// The copy kept here is what Refresh reads. Refresh never rereads levelStatus, so it only
-		// reflects values from construction.
+		// The copy kept here is what Refresh reads; Refresh rereads levelStatus into it first.
 		for (int k = 0; k < 5; k++)
 		{
 			this.energyStatus[k] = GlobalDataKeeper.levelStatus[48 + k];
@@ -386,6 +385,7 @@ public class CollectionsScrolling : BaseWindow
 	{
 		for (int i = 0; i < 5; i++)
 		{
+			this.energyStatus[i] = GlobalDataKeeper.levelStatus[48 + i];
 			// Turns on the first energyStatus[i] markers. energyStatus must stay between 0 and 4,
 			// or the index goes past the table.
 			for (int j = 0; j < this.energyStatus[i]; j++)
@@ -404,14 +404,16 @@ public class CollectionsScrolling : BaseWindow
 				this.buttons[k].ChangeState(CommonInterface.ButtonState.Normal);
 			}
 		}
-		// Same three-item test as the constructor. A bonus that passes gets its button rebuilt
-		// with the open-nut textures.
+		// Same three-item test as the constructor (bonus 1 is items 3-5, bonus 2 items 9-11, bonus
+		// 3 items 6-8, bonus 4 items 12-14, bonus 5 items 0-2). A bonus that passes gets its button
+		// rebuilt with the open-nut textures, and the count below starts again from zero.
+		this.collectionsOpened = 0;
 		for (int l = 15; l < 20; l++)
 		{
 			bool flag = true;
 			for (int m = 0; m < 3; m++)
 			{
-				if (this.buttons[(l - 15) * 3 + m]._state != CommonInterface.ButtonState.Normal)
+				if (this.buttons[new int[] { 3, 9, 6, 12, 0 }[l - 15] + m]._state != CommonInterface.ButtonState.Normal)
 				{
 					flag = false;
 					Debug.Log(flag);
@@ -419,9 +421,6 @@ public class CollectionsScrolling : BaseWindow
 			}
 			if (flag)
 			{
-				// The count is reset on every set that passes, so the achievement checks below see
-				// the value left by the last rebuilt button.
-				this.collectionsOpened = 0;
 				if (l == 15)
 				{
 					// The old plane's position is saved and converted from pixels to screen

@@ -10,7 +10,8 @@ public class Credits : BaseWindow
 	public Credits()
 	{
 		images = new BaseImage[2];
-		// The same texture is used with the bottom placement to make the lower panel.
+		// The lower panel is its own sheet (material 22) cut by the 1024x256 "achTop" rect at the
+		// bottom placement, as the other windows' lower panels are.
 		images[0] = new BaseImage(23, CommonInterface.textureDict["creTop"], CommonInterface.imagesDict["creTop"], false);
 		images[1] = new BaseImage(22, CommonInterface.textureDict["achTop"], CommonInterface.imagesDict["achBot"], false);
 

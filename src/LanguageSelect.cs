@@ -84,9 +84,9 @@ public class LanguageSelect : BaseWindow
 		
 		for(int i = 0; i < 11; i++)
 		{
-			// Every button, close included, uses the "lang" size for its hover area.
-			float w = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["lang"].x);
-			float h = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["lang"].y);
+			// Each button's hover area has its whStats size ("closeOpt" for close).
+			float w = Screen.width * CommonInterface.XToPercent(whStats[i].x);
+			float h = Screen.height * CommonInterface.YToPercent(whStats[i].y);
 			float x = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - (w*0.5f);
 			float y = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.y - (h*0.5f);
 			
