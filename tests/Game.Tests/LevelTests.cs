@@ -215,6 +215,19 @@ public partial class LevelTests
 		Assert.False(global::Hero.isDeath);
 	}
 
+	[Fact]
+	public void OnAWideScreenTheZoomOutTakesTheDepthItsRatioGives()
+	{
+		Fresh.Run(Directory.CreateTempSubdirectory("level-tests").FullName);
+		Player.ScreenSize(1280, 720);
+		errors = 0;
+		Player.Load(1);
+		Run(300);
+		Player.SetTouches(new Touch(new Vector2(100, 100), TouchPhase.Began), new Touch(new Vector2(300, 100), TouchPhase.Began));
+		Run(25);
+		Assert.Equal(14.95f + (0.6f - 0.5625f) * 18.5f, Camera.main.transform.position.z, 3);
+	}
+
 	[Theory]
 	[InlineData(5, 0, 6)]
 	[InlineData(12, 35, 13)]
