@@ -124,12 +124,12 @@ public class Collections : BaseWindow
             float rel = -(curY - barTop) / barLen;
             // The thumb follows the cursor only when the scroll accepted the new window position,
             // so the bar cannot be dragged past the content limits.
-            if (MenuController._windows[5]._innerWindow[0].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * rel)))
+            if (MenuController._windows[(int)MenuController.Windows.Collections]._innerWindow[0].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * rel)))
                 buttons[3].planeObj.transform.position = new Vector3(buttons[3].planeObj.transform.position.x, curY, buttons[3].planeObj.transform.position.z);
         }
         else
         {
-            float posWin = CommonInterface.ToPixelY(MenuController._windows[5]._innerWindow[0].Position.y);
+            float posWin = CommonInterface.ToPixelY(MenuController._windows[(int)MenuController.Windows.Collections]._innerWindow[0].Position.y);
             // Inverse of the drag mapping: the window's offset from winTop as a fraction of winLen
             // places the thumb at the same fraction of barLen below barTop.
             float curRel = -(posWin - winTop.y) / winLen;
@@ -154,11 +154,11 @@ public class Collections : BaseWindow
 
     void ScrollDown()
     {
-        MenuController._windows[5]._innerWindow[0].scroll.MoveWindow(new Vector2(0, 40));
+        MenuController._windows[(int)MenuController.Windows.Collections]._innerWindow[0].scroll.MoveWindow(new Vector2(0, 40));
     }
     void ScrollUp()
     {
-        MenuController._windows[5]._innerWindow[0].scroll.MoveWindow(new Vector2(0, -40));
+        MenuController._windows[(int)MenuController.Windows.Collections]._innerWindow[0].scroll.MoveWindow(new Vector2(0, -40));
     }
     public void MoveToLevel(int levelNum)
     {

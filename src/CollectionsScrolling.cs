@@ -440,9 +440,9 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus1));
 					this.texts[l - 15].rendering = true;
-					// Window 5 is taken as the case where this screen is visible. On any other
+					// The Collections window is taken as the case where this screen is visible. On any other
 					// window, the new button and its label are created hidden.
-					if (MenuController.currentWindow != 5)
+					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
 						this.texts[l - 15]._textObj.renderer.enabled = false;
@@ -467,7 +467,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position2, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus2));
 					this.texts[l - 15].rendering = true;
-					if (MenuController.currentWindow != 5)
+					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
 						this.texts[l - 15]._textObj.renderer.enabled = false;
@@ -492,7 +492,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position3, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus3));
 					this.texts[l - 15].rendering = true;
-					if (MenuController.currentWindow != 5)
+					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
 						this.texts[l - 15]._textObj.renderer.enabled = false;
@@ -517,7 +517,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position4, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus4));
 					this.texts[l - 15].rendering = true;
-					if (MenuController.currentWindow != 5)
+					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
 						this.texts[l - 15]._textObj.renderer.enabled = false;
@@ -542,7 +542,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position5, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus5));
 					this.texts[l - 15].rendering = true;
-					if (MenuController.currentWindow != 5)
+					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
 						this.texts[l - 15]._textObj.renderer.enabled = false;

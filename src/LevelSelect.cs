@@ -254,25 +254,25 @@ public class LevelSelect : BaseWindow {
 			}
 		}
 		
-		if (MenuController._windows[1]._innerWindow[0].buttons[3].isMouseDown) {
+		if (MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].isMouseDown) {
 			float posY = Input.mousePosition.y;
 			// Maps the dragged handle height to a fraction of the bar length, then moves the
 			// window by the same fraction of its own length. The handle only follows the mouse
 			// when the window accepts the move, so it stays inside the scroll range.
 			float posPr = (posY - barTop) / barLen;
-			if (MenuController._windows[1]._innerWindow[1].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * posPr)))
-				MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position = 
-					new Vector3(MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.x, posY, 
-					MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.z);
+			if (MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1].scroll.MoveWindowTo(new Vector2(0, winTop.y - winLen * posPr)))
+				MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position = 
+					new Vector3(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.x, posY, 
+					MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.z);
 		}
 		else {
-			float posY = CommonInterface.ToPixelY(MenuController._windows[1]._innerWindow[1].Position.y);
+			float posY = CommonInterface.ToPixelY(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1].Position.y);
 			// When the handle is not being dragged, it follows the window's position by applying
 			// the inverse of the same proportion.
 			float posPr = (posY - winTop.y) / winLen;
-			MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position = 
-					new Vector3(MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.x, barTop - barLen * posPr, 
-					MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.z);
+			MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position = 
+					new Vector3(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.x, barTop - barLen * posPr, 
+					MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.z);
 		}
 		
 		if (Input.GetKeyDown(KeyCode.Escape)) {

@@ -157,28 +157,28 @@ public class LevelSelectInner : BaseWindow
     
     public void CollectionsClick()
     {
-        MenuController.ChangeWindow(5);
+        MenuController.ChangeWindow((int)MenuController.Windows.Collections);
     }
     
     public void AchievmentsClick()
     {
         // The achievements list is refreshed after the window switch so it shows current progress
         // on open.
-        MenuController.ChangeWindow(6);
-        (MenuController._windows[6]._innerWindow[0] as AchievmentsScrolling).Refresh();
+        MenuController.ChangeWindow((int)MenuController.Windows.Achievments);
+        (MenuController._windows[(int)MenuController.Windows.Achievments]._innerWindow[0] as AchievmentsScrolling).Refresh();
     }
     
     public void BackClick()
     {
-        // currentWindow is read after ChangeWindow, so it must point at window 0 by then for the
+        // currentWindow is read after ChangeWindow, so it must point at MainMenu by then for the
         // MainMenu cast to succeed.
-        MenuController.ChangeWindow(0);
+        MenuController.ChangeWindow((int)MenuController.Windows.MainMenu);
         (MenuController._windows[MenuController.currentWindow] as MainMenu).ResetContinue();
     }
     
     public static void ShopClick()
     {
-        MenuController.ChangeWindow(7);
+        MenuController.ChangeWindow((int)MenuController.Windows.Shop);
     }
     
     /// <summary>
@@ -186,7 +186,7 @@ public class LevelSelectInner : BaseWindow
     /// </summary>
     public static void BK()
     {        
-        MenuController.ChangeWindow(0);
+        MenuController.ChangeWindow((int)MenuController.Windows.MainMenu);
         (MenuController._windows[MenuController.currentWindow] as MainMenu).ResetContinue();
     }
     
@@ -194,17 +194,17 @@ public class LevelSelectInner : BaseWindow
     {
         // The scroll bar thumb moves only when the scroll actually moved; each 40-unit step of the
         // list moves the thumb 24 units, in the opposite direction on screen.
-        if (MenuController._windows[1]._innerWindow[1].scroll.MoveWindow(new Vector2(0, 40)))
+        if (MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1].scroll.MoveWindow(new Vector2(0, 40)))
         {
-            MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position = new Vector3(MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.x, MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.y - 24, MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.z);
+            MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position = new Vector3(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.x, MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.y - 24, MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.z);
         }
     }
      
     private void ScrollUp()
     {
-        if (MenuController._windows[1]._innerWindow[1].scroll.MoveWindow(new Vector2(0, -40)))
+        if (MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1].scroll.MoveWindow(new Vector2(0, -40)))
         {
-            MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position = new Vector3(MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.x, MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.y + 24, MenuController._windows[1]._innerWindow[0].buttons[3].planeObj.transform.position.z);
+            MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position = new Vector3(MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.x, MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.y + 24, MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[0].buttons[3].planeObj.transform.position.z);
         }
     }
 }

@@ -212,10 +212,10 @@ public class LevelSelectStage : BaseWindow
         if (stageOpened)
             return;
         AreYouSure.function = new AreYouSure.Function(LevelSelectInner.ShopClick);            
-        MenuController._windows[8].Show();
-        MenuController.currentWindow = 8;
+        MenuController._windows[(int)MenuController.Windows.AreYouSure].Show();
+        MenuController.currentWindow = (int)MenuController.Windows.AreYouSure;
         // prevWindow is set so the confirm window returns to level selection.
-        MenuController.prevWindow = 1;
+        MenuController.prevWindow = (int)MenuController.Windows.LevelSelect;
         MenuController._windows[MenuController.currentWindow].texts[2].Text = LanguageController.Translate("You must gather more energy.\nDo you want to buy it?");
     }
     

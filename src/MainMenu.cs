@@ -69,12 +69,12 @@ public class MainMenu : BaseWindow {
 
 	public void LanguageClick() {
 
-		MenuController.ChangeWindow(4);
+		MenuController.ChangeWindow((int)MenuController.Windows.LanguageSelect);
 	}
 
 	public void CreditsClick() {
 
-		MenuController.ChangeWindow(3);
+		MenuController.ChangeWindow((int)MenuController.Windows.Credits);
 	}
 
 	private void Callback(string arg1, object arg2) {
@@ -112,13 +112,13 @@ public class MainMenu : BaseWindow {
 		// saved data; a fresh player starts straight away.
 		if (GlobalDataKeeper.isStarted) {
 			AreYouSure.function = new AreYouSure.Function(StartNewGame);
-			MenuController._windows[8].texts[2].Text = LanguageController.Translate("Are you sure you want to start a new game? The game progress will be lost!");
-			MenuController._windows[8].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
-			MenuController._windows[8].Show();
-			// Window 8 is the shared confirmation dialog; recording the previous window as 0 lets
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].texts[2].Text = LanguageController.Translate("Are you sure you want to start a new game? The game progress will be lost!");
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].Show();
+			// AreYouSure is the shared confirmation dialog; recording the previous window as MainMenu lets
 			// it return to the main menu on cancel.
-			MenuController.currentWindow = 8;
-            MenuController.prevWindow = 0;
+			MenuController.currentWindow = (int)MenuController.Windows.AreYouSure;
+            MenuController.prevWindow = (int)MenuController.Windows.MainMenu;
 		}
 		else {
 			StartNewGame();
@@ -156,16 +156,16 @@ public class MainMenu : BaseWindow {
 		// levels (index 47) maps to stage 3.
 		int stage = lastActiveLevel / 12;
 		
-		((LevelSelect)MenuController._windows[1]).MoveToStage(stage);
+		((LevelSelect)MenuController._windows[(int)MenuController.Windows.LevelSelect]).MoveToStage(stage);
 		
-		((LevelSelectStage)MenuController._windows[1]._innerWindow[1]).Refresh();
+		((LevelSelectStage)MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1]).Refresh();
 
-		MenuController.ChangeWindow(1);
-		MenuController._windows[1]._innerWindow[1].Update();
+		MenuController.ChangeWindow((int)MenuController.Windows.LevelSelect);
+		MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1].Update();
 	}
 
 	public void ShopClick() {
-		MenuController.ChangeWindow(7);
+		MenuController.ChangeWindow((int)MenuController.Windows.Shop);
 	}
 
 	public void Void()
@@ -184,7 +184,7 @@ public class MainMenu : BaseWindow {
 
 	public static void OptionsClick()
 	{
-		MenuController.ChangeWindow(2);
+		MenuController.ChangeWindow((int)MenuController.Windows.Options);
 	}
 
 	private void QuitGame() {
@@ -193,7 +193,7 @@ public class MainMenu : BaseWindow {
 
 	public void Update () {
 		// Hover updates and the quit prompt are both suppressed while the Options window is open.
-		if (!((Options)MenuController._windows[2]).isHere) {
+		if (!((Options)MenuController._windows[(int)MenuController.Windows.Options]).isHere) {
 			for (int i = 0; i < 2; i++) {
 				// Hover hit-testing is done by hand in screen pixels: a rectangle the size of
 				// creditsBtn centred on each button's collider position.
@@ -232,14 +232,14 @@ public class MainMenu : BaseWindow {
 		}
 
 		// ask to quit the game if user taps the back key
-		if (Input.GetKeyDown (KeyCode.Escape) && !MenuController.backClicked && !((Options)MenuController._windows[2]).isHere) {
+		if (Input.GetKeyDown (KeyCode.Escape) && !MenuController.backClicked && !((Options)MenuController._windows[(int)MenuController.Windows.Options]).isHere) {
 			MenuController.isFromMain = true;
 			AreYouSure.function = new AreYouSure.Function(QuitGame);
-			MenuController._windows[8].texts[2].Text = LanguageController.Translate("Do you really want to leave the game?");
-			MenuController._windows[8].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
-			MenuController._windows[8].Show();
-			MenuController.currentWindow = 8;
-            MenuController.prevWindow = 0;
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].texts[2].Text = LanguageController.Translate("Do you really want to leave the game?");
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
+			MenuController._windows[(int)MenuController.Windows.AreYouSure].Show();
+			MenuController.currentWindow = (int)MenuController.Windows.AreYouSure;
+            MenuController.prevWindow = (int)MenuController.Windows.MainMenu;
 		}
 
 		// backClicked is cleared every frame so a back press handled elsewhere suppresses the quit

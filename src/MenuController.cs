@@ -5,8 +5,8 @@ using UnityEngine;
 public class MenuController : MonoBehaviour
 {
 		/// <summary>
-		/// Order must match the Windows enum, because indices like 0, 1, 2 and 5 are used as window
-		/// ids and cast to concrete types.
+		/// Order must match the Windows enum, because its values are used as window
+		/// indices and cast to concrete types.
 		/// </summary>
 		public static BaseWindow[] _windows;
 		public static int currentWindow;
@@ -144,7 +144,7 @@ public class MenuController : MonoBehaviour
                 if (GlobalDataKeeper.lastLevel < 48)
                 {
 					MainMenu.first = false;
-                    currentWindow = 1;
+                    currentWindow = (int)Windows.LevelSelect;
 	                if (MainMenu.newGame)
 	                {
 	                    MainMenu.newGame = false;
@@ -166,14 +166,14 @@ public class MenuController : MonoBehaviour
                 }
                 else
                 {
-                    currentWindow = 5;
+                    currentWindow = (int)Windows.Collections;
                     ChangeWindow(currentWindow);
                     ((Collections)_windows[currentWindow]).MoveToLevel(GlobalDataKeeper.lastLevel-48);
                 }
             }
 			else
 			{
-				currentWindow = 0;
+				currentWindow = (int)Windows.MainMenu;
 				ChangeWindow(currentWindow);
 			}
 	    }
@@ -187,9 +187,9 @@ public class MenuController : MonoBehaviour
 	        // Options is window 2 and is updated every frame, because it is shown on top of the
 	        // main menu rather than as its own screen.
 	        _windows[currentWindow].Update();
-			((Options)_windows[2]).Update();
-			if(currentWindow==0)
-				((MainMenu)_windows[0]).Update();
+			((Options)_windows[(int)Windows.Options]).Update();
+			if(currentWindow==(int)Windows.MainMenu)
+				((MainMenu)_windows[(int)Windows.MainMenu]).Update();
 	        // canTap lets other code suspend all button input.
 	        if (canTap)
 	            TapSelect();
@@ -249,9 +249,9 @@ public class MenuController : MonoBehaviour
 				
 				// Window 2 (Options) can overlay any screen, so its buttons are tested along with
 				// the current window and its inner windows.
-				if(2<_windows.Length)
-					if(_windows[2]!=null)
-						CheckWinOver(_windows[2]);
+				if((int)Windows.Options<_windows.Length)
+					if(_windows[(int)Windows.Options]!=null)
+						CheckWinOver(_windows[(int)Windows.Options]);
 					
 				if(_windows[currentWindow]._innerWindow!=null)
 					foreach(BaseWindow win in _windows[currentWindow]._innerWindow)
@@ -290,9 +290,9 @@ public class MenuController : MonoBehaviour
 				// Every window's buttons are tested against the same hit, so touchBtn ends up as
 				// the last matching plane.
 				CheckWin(_windows[currentWindow]);
-				if(2<_windows.Length)
-					if(_windows[2]!=null)
-						CheckWin(_windows[2]);
+				if((int)Windows.Options<_windows.Length)
+					if(_windows[(int)Windows.Options]!=null)
+						CheckWin(_windows[(int)Windows.Options]);
 					
 				if(_windows[currentWindow]._innerWindow!=null)
 					foreach(BaseWindow win in _windows[currentWindow]._innerWindow)
@@ -352,9 +352,9 @@ public class MenuController : MonoBehaviour
 			if(Physics.Raycast(ray, out hit))
 			{
 				CheckWinEnd(_windows[currentWindow]);
-				if(2<_windows.Length)
-					if(_windows[2]!=null)
-						CheckWinEnd(_windows[2]);
+				if((int)Windows.Options<_windows.Length)
+					if(_windows[(int)Windows.Options]!=null)
+						CheckWinEnd(_windows[(int)Windows.Options]);
 					
 				if(_windows[currentWindow]._innerWindow!=null)
 					foreach(BaseWindow win in _windows[currentWindow]._innerWindow)
@@ -367,9 +367,9 @@ public class MenuController : MonoBehaviour
 				// release buttons to Normal.
 				btnNum = -1;
 				ResetButtons((_windows[currentWindow]));
-				if(2<_windows.Length)
-					if(_windows[2]!=null)
-						ResetButtons((_windows[2]));
+				if((int)Windows.Options<_windows.Length)
+					if(_windows[(int)Windows.Options]!=null)
+						ResetButtons((_windows[(int)Windows.Options]));
 				
 				if(_windows[currentWindow]._innerWindow!=null)
 					foreach(BaseWindow win in _windows[currentWindow]._innerWindow)
@@ -509,19 +509,19 @@ public class MenuController : MonoBehaviour
 			_windows[currentWindow].Hide();
 			_windows[nextWindow].Show();
 			
-			if(currentWindow==0)
+			if(currentWindow==(int)Windows.MainMenu)
 			{
-				((MainMenu)_windows[0]).HideOptions();
-				((Options)_windows[2]).HideOptions();
+				((MainMenu)_windows[(int)Windows.MainMenu]).HideOptions();
+				((Options)_windows[(int)Windows.Options]).HideOptions();
 			}
 
 			// The Options overlay is visible only while the main menu is showing.
-			if(nextWindow==0)
+			if(nextWindow==(int)Windows.MainMenu)
 			{
-				((Options)_windows[2]).Show();
+				((Options)_windows[(int)Windows.Options]).Show();
 			}
 			else
-				((Options)_windows[2]).Hide();
+				((Options)_windows[(int)Windows.Options]).Hide();
 
 
             

@@ -585,10 +585,10 @@ public class Options : BaseWindow
 			for(int j=0;j<3;j++)
 			{
 				
-				MenuController._windows[0].rubberButtons[0].images[i].images[j].rendering=false;
-				MenuController._windows[0].rubberButtons[0].images[i].images[j].planeObj.renderer.enabled=false;
-				MenuController._windows[0].rubberButtons[1].images[i].images[j].rendering=false;
-				MenuController._windows[0].rubberButtons[1].images[i].images[j].planeObj.renderer.enabled=false;
+				MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images[i].images[j].rendering=false;
+				MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images[i].images[j].planeObj.renderer.enabled=false;
+				MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images[i].images[j].rendering=false;
+				MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images[i].images[j].planeObj.renderer.enabled=false;
 			}
 			
 			// Only the first three layers of the options rubber image are shown; unShow likewise
@@ -600,13 +600,13 @@ public class Options : BaseWindow
 			}
 		}
 		
-		((Collider)MenuController._windows[0].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
-		((Collider)MenuController._windows[0].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
+		((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
+		((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
 		
-		MenuController._windows[0].texts[0].rendering=false;
-		MenuController._windows[0].texts[0]._textObj.renderer.enabled=false;
-		MenuController._windows[0].texts[1].rendering=false;
-		MenuController._windows[0].texts[1]._textObj.renderer.enabled=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0].rendering=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0]._textObj.renderer.enabled=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[1].rendering=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[1]._textObj.renderer.enabled=false;
 		
 		// Buttons 1-8 get renderer and collider enabled; buttons[0] is left as is.
 		for(int i=1;i < 9;i++)
@@ -670,20 +670,20 @@ public class Options : BaseWindow
 				for(int j=0;j<3;j++)
 				{
 			
-					MenuController._windows[0].rubberButtons[0].images[i].images[j].rendering=true;
-					MenuController._windows[0].rubberButtons[0].images[i].images[j].planeObj.renderer.enabled=true;
-					MenuController._windows[0].rubberButtons[1].images[i].images[j].rendering=true;
-					MenuController._windows[0].rubberButtons[1].images[i].images[j].planeObj.renderer.enabled=true;
+					MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images[i].images[j].rendering=true;
+					MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images[i].images[j].planeObj.renderer.enabled=true;
+					MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images[i].images[j].rendering=true;
+					MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images[i].images[j].planeObj.renderer.enabled=true;
 				}
 			}
 		
-			((Collider)MenuController._windows[0].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
-			((Collider)MenuController._windows[0].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
+			((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
+			((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
 		
-			MenuController._windows[0].texts[0].rendering=true;
-			MenuController._windows[0].texts[0]._textObj.renderer.enabled=true;
-			MenuController._windows[0].texts[1].rendering=true;
-			MenuController._windows[0].texts[1]._textObj.renderer.enabled=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0].rendering=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0]._textObj.renderer.enabled=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[1].rendering=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[1]._textObj.renderer.enabled=true;
 		}
 
 		for(int i=0;i<3;i++)
@@ -831,7 +831,7 @@ public class Options : BaseWindow
 		else{
 			// While closed, hover for the entry rubber button is tested only on the main window;
 			// the box is four widths wide centred on the collider.
-			if (MenuController.currentWindow == 0) {
+			if (MenuController.currentWindow == (int)MenuController.Windows.MainMenu) {
 				
 				float width = rubberButtons [0].collider.transform.position.x - rubberButtons [0].images [0].images [1].planeObj.transform.position.x;
 				float height = Screen.height * CommonInterface.YToPercent (102);
@@ -878,7 +878,7 @@ public class Options : BaseWindow
 	//Переход в меню анимации выбора языка
 	public void LanguageClick()
 	{
-		MenuController.ChangeWindow(4);
+		MenuController.ChangeWindow((int)MenuController.Windows.LanguageSelect);
 	}
 	
 	//Переход в меню анимации выбора титров
@@ -886,7 +886,7 @@ public class Options : BaseWindow
 	
 	public void CreditsClick()
 	{
-		MenuController.ChangeWindow(3);
+		MenuController.ChangeWindow((int)MenuController.Windows.Credits);
 	}
 	
 	//Вычисление зачекбоксенности музыки

@@ -89,13 +89,13 @@ public class Shop : BaseWindow
 	public static int curPoint = 1;
 	
 	/// <summary>
-	/// Refresh the level-select windows before switching to window 1 so they show current data.
+	/// Refresh the level-select windows before switching to LevelSelect so they show current data.
 	/// </summary>
 	public void BackClick()
 	{
-		((LevelSelectStage)MenuController._windows[1]._innerWindow[1]).Refresh();
-		((LevelSelect)MenuController._windows[1]).Refresh();
-		MenuController.ChangeWindow(1);
+		((LevelSelectStage)MenuController._windows[(int)MenuController.Windows.LevelSelect]._innerWindow[1]).Refresh();
+		((LevelSelect)MenuController._windows[(int)MenuController.Windows.LevelSelect]).Refresh();
+		MenuController.ChangeWindow((int)MenuController.Windows.LevelSelect);
 	}
 	
 	public void BuyClick()
