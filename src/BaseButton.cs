@@ -44,7 +44,7 @@ public class BaseButton : BaseImage
     this.clickFunction = func;
     // ChangeState has added the collider unless the state is Lock, so each constructor adds one
     // only when none exists yet.
-    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+    if (this.planeObj.GetComponent<BoxCollider>() == null)
       this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
 
@@ -54,7 +54,7 @@ public class BaseButton : BaseImage
     this.texturesPosition = textureRect;
     this.ChangeState(state);
     this.clickFunction = func;
-    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+    if (this.planeObj.GetComponent<BoxCollider>() == null)
       this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
   
@@ -65,7 +65,7 @@ public class BaseButton : BaseImage
     this.ChangeState(state);
     this.clickFunction = func;
     this.isTappable = tappable;
-    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+    if (this.planeObj.GetComponent<BoxCollider>() == null)
       this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
   
@@ -77,7 +77,7 @@ public class BaseButton : BaseImage
     this.clickFunction = func;
     this.isTappable = tappable;
     this.onRelease = onrelease;
-    if ((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+    if (this.planeObj.GetComponent<BoxCollider>() == null)
       this.collider = this.planeObj.AddComponent<BoxCollider>();
   }
 
@@ -122,9 +122,9 @@ public class BaseButton : BaseImage
     // it is missing.
     if (state == CommonInterface.ButtonState.Lock)
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>());
+      UnityEngine.Object.Destroy(this.planeObj.GetComponent<BoxCollider>());
     }
-    if (state != CommonInterface.ButtonState.Lock && (UnityEngine.Object) this.planeObj.GetComponent<BoxCollider>() == (UnityEngine.Object) null)
+    if (state != CommonInterface.ButtonState.Lock && this.planeObj.GetComponent<BoxCollider>() == null)
     {
       this.collider = this.planeObj.AddComponent<BoxCollider>();
     }

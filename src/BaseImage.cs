@@ -30,7 +30,7 @@ public class BaseImage : BaseText
     this.texture = this.material.mainTexture;
     this.texturePosition = textureRect;
     this.Position = pos;
-    this.planeObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
+    this.planeObj = (UnityEngine.Object.Instantiate(CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
     // Reading renderer.material after this assignment gives the plane its own material instance,
     // so the tiling set below affects only this plane.
     this.planeObj.renderer.material = this.material;
@@ -50,7 +50,7 @@ public class BaseImage : BaseText
     this.planeObj.transform.Rotate(new Vector3(0.0f, 180f, 0.0f));
     // The plane's size follows the area's pixels: a 100 px wide area at CommonInterface.scale 1
     // gives a local scale of 10 on X.
-    this.planeObj.transform.localScale = new Vector3((float) textureRect.width * 0.1f * CommonInterface.scale, 1f, (float) textureRect.height * 0.1f * CommonInterface.scale);
+    this.planeObj.transform.localScale = new Vector3(textureRect.width * 0.1f * CommonInterface.scale, 1f, textureRect.height * 0.1f * CommonInterface.scale);
   }
 
   /// <summary>
@@ -62,7 +62,7 @@ public class BaseImage : BaseText
     this.texture = this.material.mainTexture;
     this.texturePosition = textureRect;
     this.Position = pos;
-    this.planeObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
+    this.planeObj = (UnityEngine.Object.Instantiate(CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
     this.planeObj.renderer.material = this.material;
     this.planeObj.renderer.material.SetTextureScale("_MainTex", new Vector2(textureRect.width / this.texture.width, textureRect.height / this.texture.height));
     this.planeObj.renderer.material.SetTextureOffset("_MainTex", new Vector2(textureRect.x, textureRect.y));
@@ -75,7 +75,7 @@ public class BaseImage : BaseText
       this.planeObj.renderer.material.shader = Shader.Find("Diffuse");
     }
     this.planeObj.transform.Rotate(new Vector3(0.0f, 180f, 0.0f));
-    this.planeObj.transform.localScale = new Vector3((float) textureRect.width * 0.1f * CommonInterface.scale * scale.x, 1f, (float) textureRect.height * 0.1f * CommonInterface.scale * scale.y);
+    this.planeObj.transform.localScale = new Vector3(textureRect.width * 0.1f * CommonInterface.scale * scale.x, 1f, textureRect.height * 0.1f * CommonInterface.scale * scale.y);
   }
 
   public BaseImage(Material mat, UnityEngine.Rect textureRect, UnityEngine.Vector3 pos, bool alpha, UnityEngine.Vector2 scale)
@@ -84,7 +84,7 @@ public class BaseImage : BaseText
     this.texture = this.material.mainTexture;
     this.texturePosition = textureRect;
     this.Position = pos;
-    this.planeObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
+    this.planeObj = (UnityEngine.Object.Instantiate(CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
     this.planeObj.renderer.material = this.material;
     this.planeObj.renderer.material.SetTextureScale("_MainTex", new Vector2(textureRect.width / this.texture.width, textureRect.height / this.texture.height));
     this.planeObj.renderer.material.SetTextureOffset("_MainTex", new Vector2(textureRect.x, textureRect.y));
@@ -97,7 +97,7 @@ public class BaseImage : BaseText
       this.planeObj.renderer.material.shader = Shader.Find("Diffuse");
     }
     this.planeObj.transform.Rotate(new Vector3(0.0f, 180f, 0.0f));
-    this.planeObj.transform.localScale = new Vector3((float) textureRect.width * 0.1f * CommonInterface.scale * scale.x, 1f, (float) textureRect.height * 0.1f * CommonInterface.scale * scale.y);
+    this.planeObj.transform.localScale = new Vector3(textureRect.width * 0.1f * CommonInterface.scale * scale.x, 1f, textureRect.height * 0.1f * CommonInterface.scale * scale.y);
   }
 
   public BaseImage(Material mat, UnityEngine.Rect textureRect, UnityEngine.Vector3 pos, bool alpha)
@@ -106,7 +106,7 @@ public class BaseImage : BaseText
     this.texture = this.material.mainTexture;
     this.texturePosition = textureRect;
     this.Position = pos;
-    this.planeObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
+    this.planeObj = (UnityEngine.Object.Instantiate(CommonInterface.image, this._position, CommonInterface.image.rotation) as Transform).gameObject;
     this.planeObj.renderer.material = this.material;
     this.planeObj.renderer.material.SetTextureScale("_MainTex", new Vector2(textureRect.width / this.texture.width, textureRect.height / this.texture.height));
     this.planeObj.renderer.material.SetTextureOffset("_MainTex", new Vector2(textureRect.x, textureRect.y));
@@ -119,7 +119,7 @@ public class BaseImage : BaseText
       this.planeObj.renderer.material.shader = Shader.Find("Diffuse");
     }
     this.planeObj.transform.Rotate(new Vector3(0.0f, 180f, 0.0f));
-    this.planeObj.transform.localScale = new Vector3((float) textureRect.width * 0.1f * CommonInterface.scale, 1f, (float) textureRect.height * 0.1f * CommonInterface.scale);
+    this.planeObj.transform.localScale = new Vector3(textureRect.width * 0.1f * CommonInterface.scale, 1f, textureRect.height * 0.1f * CommonInterface.scale);
   }
 
   public override void SetPosition(UnityEngine.Vector3 position)

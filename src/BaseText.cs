@@ -36,7 +36,7 @@ public bool rendering = true;
   {
     this.Position = position;
     // The text object must exist before Text is set, because the setter writes to its TextMesh.
-    this._textObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.text3d, this._position, Quaternion.identity) as Transform).gameObject;
+    this._textObj = (UnityEngine.Object.Instantiate(CommonInterface.text3d, this._position, Quaternion.identity) as Transform).gameObject;
     this.Text = text;
     this._textObj.GetComponent<TextMesh>().font = CommonInterface.font[fontNumber];
     this._textObj.renderer.material = CommonInterface.fontMaterials[fontNumber];
@@ -51,7 +51,7 @@ public bool rendering = true;
   public BaseText(string text, UnityEngine.Vector3 position, int fontNumber, Color color)
   {
     this.Position = position;
-    this._textObj = (UnityEngine.Object.Instantiate((UnityEngine.Object) CommonInterface.text3d, this._position, Quaternion.identity) as Transform).gameObject;
+    this._textObj = (UnityEngine.Object.Instantiate(CommonInterface.text3d, this._position, Quaternion.identity) as Transform).gameObject;
     this.Text = text;
     this._textObj.GetComponent<TextMesh>().font = CommonInterface.font[fontNumber];
     this._textObj.renderer.material = CommonInterface.fontMaterials[fontNumber];

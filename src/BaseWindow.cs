@@ -85,7 +85,7 @@ public class BaseWindow
           foreach (BaseImage image2 in image1.images)
           {
             image2.planeObj.renderer.enabled = false;
-            if ((UnityEngine.Object) image2.planeObj.collider != (UnityEngine.Object) null)
+            if (image2.planeObj.collider != null)
             {
               image2.planeObj.collider.enabled = false;
             }

@@ -356,8 +356,8 @@ public class CollectionsScrolling : BaseWindow
 			{
 				// Hover box size, in pixels, comes from the "orex" size entry scaled to the
 				// current screen.
-				float num = (float)Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["orex"].x);
-				float num2 = (float)Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["orex"].y);
+				float num = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["orex"].x);
+				float num2 = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["orex"].y);
 				// The collider's position is treated as the centre, so half the size is subtracted
 				// to get the box corner.
 				float num3 = this.buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - num * 0.5f;

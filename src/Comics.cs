@@ -181,8 +181,8 @@ public class Comics : MonoBehaviour
 			
 			// Scale and offset cut the page's rectangle out of the shared sheet; the ratio is the
 			// page size over the whole sheet size.
-			image.planeObj.renderer.material.SetTextureScale("_MainTex", new Vector2((float)CommonInterface.textureDict["page_" + currentPage.ToString()].width/(float)image.planeObj.renderer.material.mainTexture.width, 
-				(float)CommonInterface.textureDict["page_" + currentPage.ToString()].height/(float)image.planeObj.renderer.material.mainTexture.height));
+			image.planeObj.renderer.material.SetTextureScale("_MainTex", new Vector2(CommonInterface.textureDict["page_" + currentPage.ToString()].width/image.planeObj.renderer.material.mainTexture.width, 
+				CommonInterface.textureDict["page_" + currentPage.ToString()].height/image.planeObj.renderer.material.mainTexture.height));
 		
 			image.planeObj.renderer.material.SetTextureOffset("_MainTex", new Vector2(CommonInterface.textureDict["page_" + currentPage.ToString()].x, CommonInterface.textureDict["page_" + currentPage.ToString()].y));
 

@@ -43,7 +43,7 @@ public class LevelSelectInner : BaseWindow
         buttons[1] = new BaseButton(46, new Rect[] { CommonInterface.textureDict["scroll_arrow"], CommonInterface.textureDict["scroll_arrow_click"], CommonInterface.textureDict["scroll_arrow_over"] }, CommonInterface.imagesDict["scroll_btn_top"], true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(ScrollUp));
         buttons[2] = new BaseButton(46, new Rect[] { CommonInterface.textureDict["scroll_arrow"], CommonInterface.textureDict["scroll_arrow_click"], CommonInterface.textureDict["scroll_arrow_over"] }, CommonInterface.imagesDict["scroll_btn_bot"], true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(ScrollDown));
         buttons[3] = new BaseButton(46, new Rect[] { CommonInterface.textureDict["scroll_bar"], CommonInterface.textureDict["scroll_bar_click"], CommonInterface.textureDict["scroll_bar_over"] }, CommonInterface.imagesDict["scroll_bar"], true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(Void));
-        (buttons[2] as BaseButton).planeObj.transform.Rotate(new Vector3(0, 180f, 0));
+        buttons[2].planeObj.transform.Rotate(new Vector3(0, 180f, 0));
 
         // whStats is indexed like buttons; slot k holds the width and height for buttons[k], so
         // both arrays must keep the same order.
@@ -71,9 +71,9 @@ public class LevelSelectInner : BaseWindow
         rubberImages[0] = new RubberImage(0, new Rect[]{CommonInterface.textureDict["library_base_corner"], CommonInterface.textureDict["library_base_1"]}, CommonInterface.imagesDict["name_stage"], CommonInterface.XToPercent(720 / CommonInterface.currentGraphicPack), false);
         rubberImages[1] = new RubberImage(0, new Rect[]{CommonInterface.textureDict["library_base_corner"], CommonInterface.textureDict["library_base_1"]}, CommonInterface.imagesDict["counter_bg"], CommonInterface.XToPercent(520 / CommonInterface.currentGraphicPack), false);
         rubberImages[2] = new RubberImage(0, new Rect[]{CommonInterface.textureDict["library_base_corner"], CommonInterface.textureDict["library_base_1"]}, CommonInterface.imagesDict["scroll_bg"], CommonInterface.XToPercent(780 / CommonInterface.currentGraphicPack), true);
-        (rubberImages[2] as RubberImage).images[0].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
-        (rubberImages[2] as RubberImage).images[1].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
-        (rubberImages[2] as RubberImage).images[2].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
+        rubberImages[2].images[0].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
+        rubberImages[2].images[1].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
+        rubberImages[2].images[2].planeObj.transform.Rotate(new Vector3(0, 90f, 0));
 
         // Sized on the assumption that every rubber image has as many pieces as rubberImages[0]; a
         // larger one would overflow this array.
@@ -109,27 +109,27 @@ public class LevelSelectInner : BaseWindow
         // The same dark brown is used for all three button captions; components are given as byte
         // values over 255.
         texts[0] = new BaseText("Achievements", CommonInterface.buttonsDict["achievments"], 0, new Color(91f / 255f, 34f / 255f, 7f / 255f, 1));
-        (texts[0] as BaseText)._textObj.transform.Translate(0, 0,-0.5f);
+        texts[0]._textObj.transform.Translate(0, 0,-0.5f);
         
         texts[1] = new BaseText("Collections", CommonInterface.buttonsDict["collections"], 0, new Color(91f / 255f, 34f / 255f, 7f / 255f, 1));
-        (texts[1] as BaseText)._textObj.transform.Translate(0, 0,-0.5f);
+        texts[1]._textObj.transform.Translate(0, 0,-0.5f);
         
         texts[2] = new BaseText(string.Empty, CommonInterface.buttonsDict["shop"], 0, new Color(91f / 255f, 34f / 255f, 7f / 255f, 1));
-        (texts[2] as BaseText)._textObj.transform.Translate(0, 0,-0.5f);
+        texts[2]._textObj.transform.Translate(0, 0,-0.5f);
         
         texts[3] = new BaseText("Library", CommonInterface.imagesDict["levelinner_name"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
-        (texts[3] as BaseText)._textObj.transform.Translate(0, 0,-0.5f);
+        texts[3]._textObj.transform.Translate(0, 0,-0.5f);
         
         texts[4] = new BaseText(energyText, CommonInterface.imagesDict["levelinner_count"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
-        (texts[4] as BaseText)._textObj.transform.Translate(0, 0,-0.5f);
+        texts[4]._textObj.transform.Translate(0, 0,-0.5f);
         texts[5] = new BaseText(string.Empty, CommonInterface.textsDict["floor"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
         texts[6] = new BaseText("0/0", CommonInterface.textsDict["open_stage_progress"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
         texts[7] = new BaseText(string.Empty, CommonInterface.textsDict["name_stage_next"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
         texts[8] = new BaseText(string.Empty, CommonInterface.textsDict["name_stage_prev"], 0, new Color(252f / 255f, 238f / 255f, 79f / 255f, 1));
         
-        (texts[0] as BaseText)._textObj.transform.localScale = new Vector3((texts[0] as BaseText)._textObj.transform.localScale.x * 0.9f, (texts[0] as BaseText)._textObj.transform.localScale.y, (texts[0] as BaseText)._textObj.transform.localScale.z * 0.9f);
-        (texts[1] as BaseText)._textObj.transform.localScale = new Vector3((texts[1] as BaseText)._textObj.transform.localScale.x * 0.9f, (texts[1] as BaseText)._textObj.transform.localScale.y, (texts[1] as BaseText)._textObj.transform.localScale.z * 0.9f);
-        (texts[2] as BaseText)._textObj.transform.localScale = new Vector3((texts[2] as BaseText)._textObj.transform.localScale.x * 0.9f, (texts[2] as BaseText)._textObj.transform.localScale.y, (texts[2] as BaseText)._textObj.transform.localScale.z *0.9f );
+        texts[0]._textObj.transform.localScale = new Vector3(texts[0]._textObj.transform.localScale.x * 0.9f, texts[0]._textObj.transform.localScale.y, texts[0]._textObj.transform.localScale.z * 0.9f);
+        texts[1]._textObj.transform.localScale = new Vector3(texts[1]._textObj.transform.localScale.x * 0.9f, texts[1]._textObj.transform.localScale.y, texts[1]._textObj.transform.localScale.z * 0.9f);
+        texts[2]._textObj.transform.localScale = new Vector3(texts[2]._textObj.transform.localScale.x * 0.9f, texts[2]._textObj.transform.localScale.y, texts[2]._textObj.transform.localScale.z *0.9f );
 
         // These six are the header, counter and stage texts; the button captions texts[0..2] are
         // not in this list.

@@ -302,12 +302,12 @@ public class LevelSelectStage : BaseWindow
             {
                 // Hover is worked out by hand from the button centre and the "orex" size, only for
                 // buttons that still have a collider.
-                if ((buttons[i].planeObj.GetComponent<BoxCollider>() as BoxCollider) != null)  
+                if (buttons[i].planeObj.GetComponent<BoxCollider>() != null)  
                 {
                     float wClick = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["orex"].x);
                     float hClick = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["orex"].y);
-                    float xClick = (buttons[i].planeObj.GetComponent<BoxCollider>() as BoxCollider).transform.position.x - wClick * 0.5f;
-                    float yClick = (buttons[i].planeObj.GetComponent<BoxCollider>() as BoxCollider).transform.position.y - hClick * 0.5f;
+                    float xClick = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - wClick * 0.5f;
+                    float yClick = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.y - hClick * 0.5f;
                     Rect rClick = new Rect(xClick, yClick, wClick, hClick); 
         
                     // An active button keeps its state; hover only switches between Normal and
@@ -336,7 +336,7 @@ public class LevelSelectStage : BaseWindow
                     for (int i = 0; i < 4; i++)
                         energyCollectedOnLevel[indexer, i].planeObj.renderer.enabled = false;
                     
-                    UnityEngine.Object.Destroy(b.planeObj.GetComponent<BoxCollider>() as BoxCollider);
+                    UnityEngine.Object.Destroy(b.planeObj.GetComponent<BoxCollider>());
                 }
                 else
                 { 
@@ -350,7 +350,7 @@ public class LevelSelectStage : BaseWindow
                     
                     if (GlobalDataKeeper.inTime[indexer + 12 * _parent.curStage])
                         energyCollectedOnLevel[indexer, 3].planeObj.renderer.enabled = true;
-                if ((b.planeObj.GetComponent<BoxCollider>() as BoxCollider) == null)
+                if (b.planeObj.GetComponent<BoxCollider>() == null)
                     b.planeObj.AddComponent<BoxCollider>();
                 }
                 indexer++;

@@ -197,8 +197,8 @@ public class MainMenu : BaseWindow {
 			for (int i = 0; i < 2; i++) {
 				// Hover hit-testing is done by hand in screen pixels: a rectangle the size of
 				// creditsBtn centred on each button's collider position.
-				float width = (float)Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["creditsBtn"].x);
-				float height = (float)Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["creditsBtn"].y);
+				float width = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["creditsBtn"].x);
+				float height = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["creditsBtn"].y);
 				float x = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - width * 0.5f;
 				float y = buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.y - height * 0.5f;
 				Rect itemRect = new Rect(x, y, width, height);
@@ -213,7 +213,7 @@ public class MainMenu : BaseWindow {
 				// The half-width is the distance from the collider centre to the first corner
 				// image, so the hit rectangle spans both corners around the centre.
 				float itemWidth = rubberButtons[i].collider.transform.position.x - rubberButtons[i].images[0].images[0].planeObj.transform.position.x;
-				float itemHeight = (float)Screen.height * CommonInterface.YToPercent(82f);
+				float itemHeight = Screen.height * CommonInterface.YToPercent(82f);
 				float x = rubberButtons[i].collider.transform.position.x - itemWidth;
 				float y = rubberButtons[i].collider.transform.position.y - itemHeight / 2f;
 				float width = itemWidth * 2f;
@@ -251,7 +251,7 @@ public class MainMenu : BaseWindow {
 		MainMenu.action = true;
 		// The scale animation advances by deltaX over count frames; with frames = 3 each step is a
 		// third of baseScale.
-		MainMenu.deltaX = MainMenu.baseScale / (float)MainMenu.frames;
+		MainMenu.deltaX = MainMenu.baseScale / MainMenu.frames;
 		MainMenu.count = MainMenu.frames;
 		MainMenu.show = true;
 		MainMenu.hide = false;
@@ -261,7 +261,7 @@ public class MainMenu : BaseWindow {
 		MainMenu.action = true;
 		// Same step size as Open but negative, shrinking toward zero over the same number of
 		// frames.
-		MainMenu.deltaX = MainMenu.baseScale * -1f / (float)MainMenu.frames;
+		MainMenu.deltaX = MainMenu.baseScale * -1f / MainMenu.frames;
 		MainMenu.count = MainMenu.frames;
 		MainMenu.show = false;
 		MainMenu.hide = true;

@@ -600,8 +600,8 @@ public class Options : BaseWindow
 			}
 		}
 		
-		((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
-		((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ().enabled=false;
+		MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ().enabled=false;
 		
 		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0].rendering=false;
 		MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0]._textObj.renderer.enabled=false;
@@ -677,8 +677,8 @@ public class Options : BaseWindow
 				}
 			}
 		
-			((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
-			((Collider)MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ()).enabled=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[0].images [0].images [2].planeObj.GetComponent<BoxCollider> ().enabled=true;
+			MenuController._windows[(int)MenuController.Windows.MainMenu].rubberButtons[1].images [0].images [2].planeObj.GetComponent<BoxCollider> ().enabled=true;
 		
 			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0].rendering=true;
 			MenuController._windows[(int)MenuController.Windows.MainMenu].texts[0]._textObj.renderer.enabled=true;

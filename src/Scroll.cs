@@ -205,7 +205,6 @@ public class Scroll
                 {
                     _speed.x = 0;
                 }
-                float tmep = Vector2.Distance(beginTouch, endTouch.position);
                 // A release more than 15 pixels per 1024 of screen width from the press counts as
                 // a drag and cancels the menu button; the integer division drops the fraction,
                 // giving 14 on an 1000-pixel screen.
@@ -266,7 +265,6 @@ public class Scroll
                         _speed.x = 0;
                     }
                 }
-                float tmep = Vector2.Distance(beginTouch,endTouch);
                 if (Vector2.Distance(beginTouch, endTouch) > 15*Screen.width/1024) MenuController.touchBtn = null;
             }
         }

@@ -173,7 +173,7 @@ public class Tutorial : MonoBehaviour {
 				// time when activate hero object for time and dont freeze camera
                 if (items[_counter]!= null && items[_counter].name == "tutorialCollider")
                 {
-					_delay = (Delay) gameObject.AddComponent<Delay>();
+					_delay = gameObject.AddComponent<Delay>();
 					_delay.addOperation(0.5f, new Delay.Function(TimeScale));
 				}
 				else TimeScale();
@@ -272,7 +272,7 @@ public class Tutorial : MonoBehaviour {
 		// the same list.
 		if(_counter < buttons.Length) {
 			for(int i = 0; i < buttons[_counter].buttons.Length; i++) {
-				switch((int)buttons[_counter].buttons[i]) {
+				switch(buttons[_counter].buttons[i]) {
 					case 0: // none
 						_allButtons.tutorialSolid = _allButtons.tutorialLiquid = _allButtons.tutorialAir = _allButtons.tutorialMinimize = false;
 						break;

@@ -247,7 +247,7 @@ public class WinWindow : MonoBehaviour {
 		GUI.DrawTexture(r_back, t_back);
 		
 		GUI.skin = collectionsSkin;
-		if(FinishPoint.collectionElementCollected != null) {GUI.Button(r_collection, string.Empty, (GUIStyle)FinishPoint.collectionElementCollected);}
+		if(FinishPoint.collectionElementCollected != null) {GUI.Button(r_collection, string.Empty, FinishPoint.collectionElementCollected);}
 		
 		GUI.skin = mySkin;
 		if(FinishPoint.collectionElementCollected != null)
