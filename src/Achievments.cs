@@ -174,7 +174,7 @@ public override void Update()
 		}
 	}
 		
-	// Mouse Y history is recorded each frame. It is not read in the shown code.
+	// Mouse Y history is recorded each frame. It is never read.
 	mousePosPrev = mousePosCur;
 	mousePosCur = Input.mousePosition.y;
 	if (buttons[3].isMouseDown)

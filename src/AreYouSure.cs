@@ -47,11 +47,11 @@ public class AreYouSure : BaseWindow
 		atlases[3,0] = Over[0];
 		atlases[3,1] = Over[1];
 		
-		// Per-state layers for Active, ActiveClick, NotActive and Over. The not-active state sits
-		// on layer 0, the others on 46.
-		int[] layers = new int[4]{46,46,0,46};
-		rubberButtons[0] = new RubberButton(layers, atlases, CommonInterface.buttonsDict["btn_ok"], CommonInterface.XToPercent(157), CommonInterface.ButtonState.Normal, SureClick, false);
-		rubberButtons[1] = new RubberButton(layers, atlases, CommonInterface.buttonsDict["btn_cancel"], CommonInterface.XToPercent(207), CommonInterface.ButtonState.Normal, CancelClick, false);
+		// Per-state materials for Active, ActiveClick, NotActive and Over. The not-active state takes
+		// material 0, the others 46.
+		int[] textureNos = new int[4]{46,46,0,46};
+		rubberButtons[0] = new RubberButton(textureNos, atlases, CommonInterface.buttonsDict["btn_ok"], CommonInterface.XToPercent(157), CommonInterface.ButtonState.Normal, SureClick, false);
+		rubberButtons[1] = new RubberButton(textureNos, atlases, CommonInterface.buttonsDict["btn_cancel"], CommonInterface.XToPercent(207), CommonInterface.ButtonState.Normal, CancelClick, false);
 		
 		texts = new BaseText[3];
 		texts[0] = new BaseText("Ok", CommonInterface.buttonsDict["btn_ok"], 0, new Color(0.35686275f, 0.13333334f, 0.02745098f, 1f));
@@ -82,12 +82,11 @@ public class AreYouSure : BaseWindow
 		{
 			// Half-width is the distance from the collider centre to the left corner image. The
 			// hover rect is twice that wide and 82 source pixels tall.
-			var width1 = rubberButtons[i].collider.transform.position.x - rubberButtons[i].images[0].images[0].planeObj.transform.position.x;
-			var height1 = Screen.height * CommonInterface.YToPercent(82);
-			var xleft = rubberButtons[i].collider.transform.position.x - width1;
-			var ytop = rubberButtons[i].collider.transform.position.y - height1 / 2;
-			var width  = width1 * 2;
-			var height = height1;
+			var halfWidth = rubberButtons[i].collider.transform.position.x - rubberButtons[i].images[0].images[0].planeObj.transform.position.x;
+			var height = Screen.height * CommonInterface.YToPercent(82);
+			var xleft = rubberButtons[i].collider.transform.position.x - halfWidth;
+			var ytop = rubberButtons[i].collider.transform.position.y - height / 2;
+			var width  = halfWidth * 2;
 			var tempRect = new Rect(xleft, ytop, width, height);
 			// Locked and held buttons keep their state; only the others switch between Over and
 			// Normal.

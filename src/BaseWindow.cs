@@ -80,14 +80,14 @@ public class BaseWindow
     {
       foreach (RubberButton rubberButton in this.rubberButtons)
       {
-        foreach (RubberImage image1 in rubberButton.images)
+        foreach (RubberImage rubberImage in rubberButton.images)
         {
-          foreach (BaseImage image2 in image1.images)
+          foreach (BaseImage baseImage in rubberImage.images)
           {
-            image2.planeObj.renderer.enabled = false;
-            if (image2.planeObj.collider != null)
+            baseImage.planeObj.renderer.enabled = false;
+            if (baseImage.planeObj.collider != null)
             {
-              image2.planeObj.collider.enabled = false;
+              baseImage.planeObj.collider.enabled = false;
             }
           }
         }
@@ -156,19 +156,19 @@ public class BaseWindow
     {
       foreach (RubberButton rubberButton in this.rubberButtons)
       {
-        foreach (RubberImage image1 in rubberButton.images)
+        foreach (RubberImage rubberImage in rubberButton.images)
         {
-          foreach (BaseImage image2 in image1.images)
+          foreach (BaseImage baseImage in rubberImage.images)
           {
-              if (image2.rendering)
+              if (baseImage.rendering)
               {
-            image2.planeObj.renderer.enabled = true;
+            baseImage.planeObj.renderer.enabled = true;
               }
             // Colliders are turned on even for parts whose rendering flag is off, because the
             // rubber button's collider sits on its Normal centre piece.
-            if (image2.planeObj.collider != null)
+            if (baseImage.planeObj.collider != null)
             {
-                image2.planeObj.collider.enabled = true;
+                baseImage.planeObj.collider.enabled = true;
             }
           }
         }
@@ -200,31 +200,31 @@ public class BaseWindow
   /// </summary>
   public bool Move(Vector3 delta)
   {
-    bool flag = true;
-    Vector3 vector = new Vector3(this.Position.x + delta.x, this.Position.y + delta.y, this.Position.z + delta.z);
+    bool withinBounds = true;
+    Vector3 target = new Vector3(this.Position.x + delta.x, this.Position.y + delta.y, this.Position.z + delta.z);
     // Z is never clamped.
-    if (vector.x > this.maxPos.x)
+    if (target.x > this.maxPos.x)
     {
-      flag = false;
-      vector.x = this.maxPos.x;
+      withinBounds = false;
+      target.x = this.maxPos.x;
     }
-    if (vector.x < this.minPos.x)
+    if (target.x < this.minPos.x)
     {
-      flag = false;
-      vector.x = this.minPos.x;
+      withinBounds = false;
+      target.x = this.minPos.x;
     }
-    if (vector.y > this.maxPos.y)
+    if (target.y > this.maxPos.y)
     {
-      flag = false;
-      vector.y = this.maxPos.y;
+      withinBounds = false;
+      target.y = this.maxPos.y;
     }
-    if (vector.y < this.minPos.y)
+    if (target.y < this.minPos.y)
     {
-      flag = false;
-      vector.y = this.minPos.y;
+      withinBounds = false;
+      target.y = this.minPos.y;
     }
-    this.Position = vector;
-    return flag;
+    this.Position = target;
+    return withinBounds;
   }
 
   /// <summary>
@@ -232,30 +232,30 @@ public class BaseWindow
   /// </summary>
   public bool MoveTo(Vector3 coord)
   {
-    bool flag = true;
-    Vector3 vector = new Vector3(coord.x, coord.y, coord.z);
-    if (vector.x > this.maxPos.x)
+    bool withinBounds = true;
+    Vector3 target = new Vector3(coord.x, coord.y, coord.z);
+    if (target.x > this.maxPos.x)
     {
-      flag = false;
-      vector.x = this.maxPos.x;
+      withinBounds = false;
+      target.x = this.maxPos.x;
     }
-    if (vector.x < this.minPos.x)
+    if (target.x < this.minPos.x)
     {
-      flag = false;
-      vector.x = this.minPos.x;
+      withinBounds = false;
+      target.x = this.minPos.x;
     }
-    if (vector.y > this.maxPos.y)
+    if (target.y > this.maxPos.y)
     {
-      flag = false;
-      vector.y = this.maxPos.y;
+      withinBounds = false;
+      target.y = this.maxPos.y;
     }
-    if (vector.y < this.minPos.y)
+    if (target.y < this.minPos.y)
     {
-      flag = false;
-      vector.y = this.minPos.y;
+      withinBounds = false;
+      target.y = this.minPos.y;
     }
-    this.Position = vector;
-    return flag;
+    this.Position = target;
+    return withinBounds;
   }
 
   public void TextUpdate()
@@ -311,11 +311,11 @@ public class BaseWindow
         {
           foreach (RubberButton rubberButton in this.rubberButtons)
           {
-            foreach (RubberImage image in rubberButton.images)
+            foreach (RubberImage rubberImage in rubberButton.images)
             {
-              foreach (BaseImage image1 in image.images)
+              foreach (BaseImage baseImage in rubberImage.images)
               {
-                image1.Move(value - this.currentPosition);
+                baseImage.Move(value - this.currentPosition);
               }
             }
           }

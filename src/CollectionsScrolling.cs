@@ -248,7 +248,7 @@ public class CollectionsScrolling : BaseWindow
 		// Running index into the flat images array. It equals (i - 1) * 4 + (j - 1), so i = 2, j =
 		// 3 gives 6. It must stay in step with the 2D table so that both refer to the same
 		// BaseImage.
-		int num = 0;
+		int imageIndex = 0;
 		for (int i = 1; i < 6; i++)
 		{
 			for (int j = 1; j < 5; j++)
@@ -273,24 +273,24 @@ public class CollectionsScrolling : BaseWindow
 				}
 				// The image key is built from both loop counters, for example "element_sbora_2_3"
 				// for level 2, piece 3.
-				this.images[num] = new BaseImage(0, rect, CommonInterface.imagesDict["element_sbora_" + i.ToString() + "_" + j.ToString()], true);
-				this.energyCollectedOnLevel[i - 1, j - 1] = this.images[num];
+				this.images[imageIndex] = new BaseImage(0, rect, CommonInterface.imagesDict["element_sbora_" + i.ToString() + "_" + j.ToString()], true);
+				this.energyCollectedOnLevel[i - 1, j - 1] = this.images[imageIndex];
 				// Marker j shows when the level's stored status is at least j. A status of 2
 				// lights pieces 1 and 2 only.
 				if (GlobalDataKeeper.levelStatus[48 + (i - 1)] >= j)
 				{
-					this.images[num].rendering = true;
+					this.images[imageIndex].rendering = true;
 				}
 				else
 				{
-					this.images[num].rendering = false;
+					this.images[imageIndex].rendering = false;
 				}
 				// Finishing in time lights the big fourth piece, whatever the status value.
 				if (GlobalDataKeeper.inTime[48 + (i - 1)] && j == 4)
 				{
-					this.images[num].rendering = true;
+					this.images[imageIndex].rendering = true;
 				}
-				num++;
+				imageIndex++;
 			}
 		}
 		// The copy kept here is what Refresh reads; Refresh rereads levelStatus into it first.
@@ -324,15 +324,15 @@ public class CollectionsScrolling : BaseWindow
 		// * 3 + 2 are Normal. For example, m = 16 checks buttons 3, 4 and 5.
 		for (int m = 15; m < 20; m++)
 		{
-			bool flag = true;
+			bool allItemsOpen = true;
 			for (int n = 0; n < 3; n++)
 			{
 				if (this.buttons[(m - 15) * 3 + n]._state != CommonInterface.ButtonState.Normal)
 				{
-					flag = false;
+					allItemsOpen = false;
 				}
 			}
-			if (flag)
+			if (allItemsOpen)
 			{
 				this.buttons[m].ChangeState(CommonInterface.ButtonState.Normal);
 			}
@@ -356,13 +356,13 @@ public class CollectionsScrolling : BaseWindow
 			{
 				// Hover box size, in pixels, comes from the "orex" size entry scaled to the
 				// current screen.
-				float num = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["orex"].x);
-				float num2 = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["orex"].y);
+				float width = Screen.width * CommonInterface.XToPercent(CommonInterface.whDict["orex"].x);
+				float height = Screen.height * CommonInterface.YToPercent(CommonInterface.whDict["orex"].y);
 				// The collider's position is treated as the centre, so half the size is subtracted
 				// to get the box corner.
-				float num3 = this.buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - num * 0.5f;
-				float num4 = this.buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.y - num2 * 0.5f;
-				Rect rect = new Rect(num3, num4, num, num2);
+				float x = this.buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.x - width * 0.5f;
+				float y = this.buttons[i].planeObj.GetComponent<BoxCollider>().transform.position.y - height * 0.5f;
+				Rect rect = new Rect(x, y, width, height);
 				// A button in the Active state is never changed here, so a pressed state is not
 				// overwritten by hover or Normal.
 				if (rect.Contains(new Vector2(Input.mousePosition.x, Input.mousePosition.y)) && this.buttons[i]._state != CommonInterface.ButtonState.Active)
@@ -410,16 +410,16 @@ public class CollectionsScrolling : BaseWindow
 		this.collectionsOpened = 0;
 		for (int l = 15; l < 20; l++)
 		{
-			bool flag = true;
+			bool allItemsOpen = true;
 			for (int m = 0; m < 3; m++)
 			{
 				if (this.buttons[new int[] { 3, 9, 6, 12, 0 }[l - 15] + m]._state != CommonInterface.ButtonState.Normal)
 				{
-					flag = false;
-					Debug.Log(flag);
+					allItemsOpen = false;
+					Debug.Log(allItemsOpen);
 				}
 			}
-			if (flag)
+			if (allItemsOpen)
 			{
 				if (l == 15)
 				{
@@ -440,8 +440,8 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open"]
 					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus1));
 					this.texts[l - 15].rendering = true;
-					// The Collections window is taken as the case where this screen is visible. On any other
-					// window, the new button and its label are created hidden.
+					// The Collections window is taken as the case where this screen is visible. On any
+					// other window, the new button and its label are created hidden.
 					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
 						this.buttons[l].planeObj.renderer.enabled = false;
@@ -455,9 +455,9 @@ public class CollectionsScrolling : BaseWindow
 				}
 				if (l == 16)
 				{
-					Vector3 position2 = this.buttons[l].planeObj.transform.position;
-					position2.x = CommonInterface.ToPercent(position2.x, Screen.width);
-					position2.y = CommonInterface.ToPercent(position2.y, Screen.height);
+					Vector3 position = this.buttons[l].planeObj.transform.position;
+					position.x = CommonInterface.ToPercent(position.x, Screen.width);
+					position.y = CommonInterface.ToPercent(position.y, Screen.height);
 					UnityEngine.Object.Destroy(this.buttons[l].planeObj);
 					this.buttons[l] = new BaseButton(2, new Rect[]
 					{
@@ -465,7 +465,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open_click"],
 						CommonInterface.textureDict["oreh_close_click"],
 						CommonInterface.textureDict["oreh_open"]
-					}, position2, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus2));
+					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus2));
 					this.texts[l - 15].rendering = true;
 					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
@@ -480,9 +480,9 @@ public class CollectionsScrolling : BaseWindow
 				}
 				if (l == 17)
 				{
-					Vector3 position3 = this.buttons[l].planeObj.transform.position;
-					position3.x = CommonInterface.ToPercent(position3.x, Screen.width);
-					position3.y = CommonInterface.ToPercent(position3.y, Screen.height);
+					Vector3 position = this.buttons[l].planeObj.transform.position;
+					position.x = CommonInterface.ToPercent(position.x, Screen.width);
+					position.y = CommonInterface.ToPercent(position.y, Screen.height);
 					UnityEngine.Object.Destroy(this.buttons[l].planeObj);
 					this.buttons[l] = new BaseButton(2, new Rect[]
 					{
@@ -490,7 +490,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open_click"],
 						CommonInterface.textureDict["oreh_close_click"],
 						CommonInterface.textureDict["oreh_open"]
-					}, position3, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus3));
+					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus3));
 					this.texts[l - 15].rendering = true;
 					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
@@ -505,9 +505,9 @@ public class CollectionsScrolling : BaseWindow
 				}
 				if (l == 18)
 				{
-					Vector3 position4 = this.buttons[l].planeObj.transform.position;
-					position4.x = CommonInterface.ToPercent(position4.x, Screen.width);
-					position4.y = CommonInterface.ToPercent(position4.y, Screen.height);
+					Vector3 position = this.buttons[l].planeObj.transform.position;
+					position.x = CommonInterface.ToPercent(position.x, Screen.width);
+					position.y = CommonInterface.ToPercent(position.y, Screen.height);
 					UnityEngine.Object.Destroy(this.buttons[l].planeObj);
 					this.buttons[l] = new BaseButton(2, new Rect[]
 					{
@@ -515,7 +515,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open_click"],
 						CommonInterface.textureDict["oreh_close_click"],
 						CommonInterface.textureDict["oreh_open"]
-					}, position4, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus4));
+					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus4));
 					this.texts[l - 15].rendering = true;
 					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{
@@ -530,9 +530,9 @@ public class CollectionsScrolling : BaseWindow
 				}
 				if (l == 19)
 				{
-					Vector3 position5 = this.buttons[l].planeObj.transform.position;
-					position5.x = CommonInterface.ToPercent(position5.x, Screen.width);
-					position5.y = CommonInterface.ToPercent(position5.y, Screen.height);
+					Vector3 position = this.buttons[l].planeObj.transform.position;
+					position.x = CommonInterface.ToPercent(position.x, Screen.width);
+					position.y = CommonInterface.ToPercent(position.y, Screen.height);
 					UnityEngine.Object.Destroy(this.buttons[l].planeObj);
 					this.buttons[l] = new BaseButton(2, new Rect[]
 					{
@@ -540,7 +540,7 @@ public class CollectionsScrolling : BaseWindow
 						CommonInterface.textureDict["oreh_open_click"],
 						CommonInterface.textureDict["oreh_close_click"],
 						CommonInterface.textureDict["oreh_open"]
-					}, position5, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus5));
+					}, position, true, CommonInterface.ButtonState.Normal, new BaseButton.ClickFunction(this.Bonus5));
 					this.texts[l - 15].rendering = true;
 					if (MenuController.currentWindow != (int)MenuController.Windows.Collections)
 					{

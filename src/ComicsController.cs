@@ -11,12 +11,12 @@ public class ComicsController : MonoBehaviour {
 	}
 	
 	
-	void HidePage(int num)
+	void HidePage(int page)
 	{
-		// GetLongLength(1) counts the second dimension, so every object of page num is hidden.
+		// GetLongLength(1) counts the second dimension, so every object of page page is hidden.
 		for (int i=0;i<pages.GetLongLength(1);i++)
 		{
-			pages[num,i].renderer.enabled = false;
+			pages[page,i].renderer.enabled = false;
 		}
 	}
 }

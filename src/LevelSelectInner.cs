@@ -57,15 +57,15 @@ public class LevelSelectInner : BaseWindow
         {CommonInterface.textureDict["button_active_corner_click"], CommonInterface.textureDict["button_active_centr_click"]},
         {CommonInterface.textureDict["button_not_active_corner"], CommonInterface.textureDict["button_not_active_centr"]},
         {CommonInterface.textureDict["button_corner_over"], CommonInterface.textureDict["button_centr_over"]}};
-        // Depth per texture row; the inactive row gets depth 0 while the active, click and hover
-        // rows draw at 46.
-        int[] rubberDepths = new int[] { 46, 46, 0, 46 };
+        // Material per texture row; the inactive row takes material 0 while the active, click and
+        // hover rows take 46.
+        int[] textureNos = new int[] { 46, 46, 0, 46 };
 
         rubberButtons = new RubberButton[2];
-        rubberButtons[0] = new RubberButton(rubberDepths, rubberTextures, 
+        rubberButtons[0] = new RubberButton(textureNos, rubberTextures, 
            CommonInterface.buttonsDict["achievments"], CommonInterface.XToPercent(549 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(AchievmentsClick), false);
         
-        rubberButtons[1] = new RubberButton(rubberDepths, rubberTextures, CommonInterface.buttonsDict["collections"], CommonInterface.XToPercent(547 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(CollectionsClick), false);
+        rubberButtons[1] = new RubberButton(textureNos, rubberTextures, CommonInterface.buttonsDict["collections"], CommonInterface.XToPercent(547 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(CollectionsClick), false);
         
         rubberImages = new RubberImage[3];
         rubberImages[0] = new RubberImage(0, new Rect[]{CommonInterface.textureDict["library_base_corner"], CommonInterface.textureDict["library_base_1"]}, CommonInterface.imagesDict["name_stage"], CommonInterface.XToPercent(720 / CommonInterface.currentGraphicPack), false);

@@ -52,10 +52,10 @@ public class MainMenu : BaseWindow {
 		rects[2, 1] = notActiveImages[1];
 		rects[3, 0] = overImages[0];
 		rects[3, 1] = overImages[1];
-		// One frame limit per state row of rects below; the not-active row has 0.
-		int[] maxFrames = new int[] { 46, 46, 0, 46 };
-		this.rubberButtons[0] = new RubberButton(maxFrames, rects, CommonInterface.buttonsDict["main_btn_t"], CommonInterface.XToPercent(608 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(this.NewgameClick), false);
-		this.rubberButtons[1] = new RubberButton(maxFrames, rects, CommonInterface.buttonsDict["main_btn_b"], CommonInterface.XToPercent(608 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(this.ContinueClick), false);
+		// One material per state row of rects below; the not-active row takes material 0.
+		int[] textureNos = new int[] { 46, 46, 0, 46 };
+		this.rubberButtons[0] = new RubberButton(textureNos, rects, CommonInterface.buttonsDict["main_btn_t"], CommonInterface.XToPercent(608 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(this.NewgameClick), false);
+		this.rubberButtons[1] = new RubberButton(textureNos, rects, CommonInterface.buttonsDict["main_btn_b"], CommonInterface.XToPercent(608 / CommonInterface.currentGraphicPack), CommonInterface.ButtonState.Normal, new RubberButton.ClickFunction(this.ContinueClick), false);
 
 		this.texts = new BaseText[2];
 		this.texts[0] = new BaseText("New game", CommonInterface.buttonsDict["main_btn_t_text"], 0, new Color(0.35686275f, 0.13333334f, 0.02745098f, 1f));
@@ -141,15 +141,15 @@ public class MainMenu : BaseWindow {
 	public void ContinueClick() {
 		first = false;
 		
-		int star = 0;
+		int level = 0;
 		int lastActiveLevel = 0;
 		// Scans until the first level whose status is negative; lastActiveLevel stays at the level
 		// before it, and stays 0 when level 0 is already negative.
-		for (star = 0; star < 48; star++) {
-			if (GlobalDataKeeper.levelStatus[star] < 0) {
+		for (level = 0; level < 48; level++) {
+			if (GlobalDataKeeper.levelStatus[level] < 0) {
 				break;
 			}
-			lastActiveLevel = star;
+			lastActiveLevel = level;
 		}
 		
 		// Levels are grouped twelve to a stage, so levels 0-11 map to stage 0 and the last of 48

@@ -31,7 +31,7 @@ public class MenuController : MonoBehaviour
 	    
 		private static string fontName;
 
-		private bool change;     
+		private bool returnedFromLevel;     
 		    
 		public static bool backClicked;
 		public static bool isFromMain;
@@ -39,10 +39,10 @@ public class MenuController : MonoBehaviour
 		{
 			GlobalDataKeeper.fileNameXML = Application.persistentDataPath + "/SaveMeFull.xml";
 			
-			change = false;
+			returnedFromLevel = false;
 			
 			// Only the first launch loads the XML save. Any later Awake counts as coming back from
-			// a level, so change tells Start to reopen level select or collections instead of the
+			// a level, so returnedFromLevel tells Start to reopen level select or collections instead of the
 			// main menu.
 			if (GlobalDataKeeper.isFirstLaunch)
 			{
@@ -51,7 +51,7 @@ public class MenuController : MonoBehaviour
 		        GlobalDataKeeper.isFirstLaunch = false;	
 			}
 			else
-				change = true;
+				returnedFromLevel = true;
 			
 			Debug.Log(Application.persistentDataPath);
 			
@@ -137,7 +137,7 @@ public class MenuController : MonoBehaviour
 	                       };
 			
 			
-			if (change)
+			if (returnedFromLevel)
 			{
                 // Indices below 48 are the ordinary levels of the four floors. Higher ones belong
                 // to the bonus levels of collections, so a lastLevel of 51 opens collection level 3.

@@ -193,44 +193,44 @@ public class OneElementScroll
         if (Input.touches.Length > 0)
         {
             ret = -4;
-            Touch endTouch=Input.touches[0];
+            Touch touch=Input.touches[0];
             
-            if (endTouch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began)
             {
-                if (_rectangle.Contains(endTouch.position))
+                if (_rectangle.Contains(touch.position))
                 {
                     _scoll = true;
                     _slide = false;
-                    if(scrollY) _startPosition = endTouch.position.y;
-                    else _startPosition = endTouch.position.x; 
+                    if(scrollY) _startPosition = touch.position.y;
+                    else _startPosition = touch.position.x; 
                 	
-					_prevPosition = endTouch.position;
+					_prevPosition = touch.position;
                 }
                 // Any touch start returns -2, even one outside the scroll area.
                 ret = -2;
             }
 
-            if ((endTouch.phase == TouchPhase.Moved) && _scoll)
+            if ((touch.phase == TouchPhase.Moved) && _scoll)
             {
                 if (scrollY)
                 {
                     // The finger delta in percent of the screen is scaled down (quarter
                     // vertically, half horizontally), so the window moves slower than the finger.
-                    MoveWindow(new Vector2(0f, (CommonInterface.ToPercent(endTouch.position.y, Screen.height)-CommonInterface.ToPercent(_prevPosition.y, Screen.height))/4f));
+                    MoveWindow(new Vector2(0f, (CommonInterface.ToPercent(touch.position.y, Screen.height)-CommonInterface.ToPercent(_prevPosition.y, Screen.height))/4f));
                     // A drag more than 10 pixels from the start cancels the pending menu button
                     // press; the check uses the previous position, so it lags one frame.
                     if (Mathf.Abs(_prevPosition.y - _startPosition) > 10f) MenuController.touchBtn = null;
                 }
                 else
                 {
-                    MoveWindow(new Vector2((CommonInterface.ToPercent(endTouch.position.x, Screen.width) - CommonInterface.ToPercent(_prevPosition.x, Screen.width)) / 2f, 0f));
+                    MoveWindow(new Vector2((CommonInterface.ToPercent(touch.position.x, Screen.width) - CommonInterface.ToPercent(_prevPosition.x, Screen.width)) / 2f, 0f));
                     if (Mathf.Abs(_prevPosition.x - _startPosition) > 10f) MenuController.touchBtn = null;
                 }
-                _prevPosition = endTouch.position;
+                _prevPosition = touch.position;
                 ret = -1;
             }
 
-            if (endTouch.phase == TouchPhase.Ended && _scoll)
+            if (touch.phase == TouchPhase.Ended && _scoll)
             {
                 _scoll = false;
                 _slide = true;
@@ -238,11 +238,11 @@ public class OneElementScroll
                 {
                     // Only one step per release: a swipe toward lower coordinates goes to the next
                     // point and the opposite to the previous, clamped at both ends.
-                    if (endTouch.position.y < _startPosition && curPos < _points.Length - 1)
+                    if (touch.position.y < _startPosition && curPos < _points.Length - 1)
                     {
                         nextPos = curPos + 1;
                     }
-                    if (endTouch.position.y > _startPosition && curPos > 0)
+                    if (touch.position.y > _startPosition && curPos > 0)
                     {
                         nextPos = curPos - 1;
                     }
@@ -257,11 +257,11 @@ public class OneElementScroll
                 }
                 else
                 {
-                    if (endTouch.position.x < _startPosition && curPos < _points.Length - 1)
+                    if (touch.position.x < _startPosition && curPos < _points.Length - 1)
                     {
                         nextPos = curPos + 1;
                     }
-                    if (endTouch.position.x > _startPosition && curPos > 0)
+                    if (touch.position.x > _startPosition && curPos > 0)
                     {
                         nextPos = curPos - 1;
                     }

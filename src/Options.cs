@@ -188,10 +188,10 @@ public class Options : BaseWindow
 			{button_0_img_3[0],button_0_img_3[1]},
 		};
 		//Кодируем положения в выпадающем меню
-		int[] numbers =new int[] {2,2,2,46};
-		// Position codes per layer, matching the rows of imgs; the glow row uses depth 46 like the
-		// other front elements.
-		rubberButtons[0] = new RubberButton(numbers,imgs,
+		int[] textureNos =new int[] {2,2,2,46};
+		// One material per row of imgs; the glow row uses material 46 like the other front
+		// elements.
+		rubberButtons[0] = new RubberButton(textureNos,imgs,
 		                                    //Текстура названия
 		                                    CommonInterface.imagesDict["options_bg"],
 		                                    //Смещение по Х

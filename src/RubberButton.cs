@@ -24,7 +24,7 @@ public class RubberButton
   /// textureNo and textureRect need four rows, one per look; column 0 is the end cap and column 1
   /// is the centre.
   /// </summary>
-  public RubberButton(int[] textureNo, UnityEngine.Rect[,] textureRect, UnityEngine.Vector3 pos, float width, CommonInterface.ButtonState state, RubberButton.ClickFunction func, bool flag = false)
+  public RubberButton(int[] textureNo, UnityEngine.Rect[,] textureRect, UnityEngine.Vector3 pos, float width, CommonInterface.ButtonState state, RubberButton.ClickFunction func, bool isNeedRotate = false)
   {
     this.isFirst = true;
     this.images = new RubberImage[4];
@@ -33,7 +33,7 @@ public class RubberButton
       {
         textureRect[index, 0],
         textureRect[index, 1]
-      }, pos, width, flag);
+      }, pos, width, isNeedRotate);
     this.ChangeState(state);
     this.clickFunction = func;
     // The collider sits on the Normal look's centre piece, which is stretched by centerScale, so

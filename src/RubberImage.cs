@@ -28,7 +28,7 @@ public class RubberImage
     this.images = new BaseImage[3];
     // In the rotated layout this offset mixes a Y conversion of the cap width with an X-based
     // centre width.
-    float num = this.centerWidth / 2f + CommonInterface.YToPercent(textureRect[0].width);
+    float capOffset = this.centerWidth / 2f + CommonInterface.YToPercent(textureRect[0].width);
 
     if (!isNeedRotate)
     {
@@ -40,8 +40,8 @@ public class RubberImage
       this.images[2] = new BaseImage(textureNo, textureRect[1], pos, true);
     }
     else {
-      this.leftX = pos.y - num;
-      this.rightX = pos.y + num;
+      this.leftX = pos.y - capOffset;
+      this.rightX = pos.y + capOffset;
       this.images[0] = new BaseImage(textureNo, textureRect[0], new Vector3(pos.x, this.rightX, pos.z), true);
       this.images[1] = new BaseImage(textureNo, textureRect[0], new Vector3(pos.x,  this.leftX, pos.z), true);
       this.images[2] = new BaseImage(textureNo, textureRect[1], pos, true);

@@ -149,50 +149,50 @@ public class Scroll
 
         if (Input.touches.Length > 0)
         {
-            Touch endTouch = Input.touches[0];
+            Touch touch = Input.touches[0];
             
-            if (endTouch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began)
             {
                 // beginTouch is recorded even outside the scroll area, so the tap-versus-drag test
                 // still works for buttons elsewhere.
-                beginTouch = new Vector2(endTouch.position.x, endTouch.position.y);
-                if (_rectangle.Contains(endTouch.position))
+                beginTouch = new Vector2(touch.position.x, touch.position.y);
+                if (_rectangle.Contains(touch.position))
                 {
                     _scoll = true;
                     _startTime=Time.time;
-                    _startPosition = _prevPosition = endTouch.position;
+                    _startPosition = _prevPosition = touch.position;
                 }
             }
 
-            if (endTouch.phase == TouchPhase.Moved  && _scoll)
+            if (touch.phase == TouchPhase.Moved  && _scoll)
             {
                 if (_scrollType==CommonInterface.ScollType.X)
                 {
-                    MoveWindow(new Vector2(endTouch.position.x-_prevPosition.x,0f));
+                    MoveWindow(new Vector2(touch.position.x-_prevPosition.x,0f));
                 }
                 
                 if (_scrollType==CommonInterface.ScollType.Y)
                 {
-                    MoveWindow(new Vector2(0f,endTouch.position.y - _prevPosition.y));
+                    MoveWindow(new Vector2(0f,touch.position.y - _prevPosition.y));
                 }
 
                 if (_scrollType==CommonInterface.ScollType.Both)
                 {
-                    MoveWindow(new Vector2(endTouch.position.x - _prevPosition.x, endTouch.position.y - _prevPosition.y));
+                    MoveWindow(new Vector2(touch.position.x - _prevPosition.x, touch.position.y - _prevPosition.y));
                 }
 
 
-                _prevPosition = endTouch.position;
+                _prevPosition = touch.position;
                 ret = -1;
             }
 
-            if (endTouch.phase == TouchPhase.Ended && _scoll)
+            if (touch.phase == TouchPhase.Ended && _scoll)
             {
-				this.endTouch = new Vector2(endTouch.position.x, endTouch.position.y);
+				this.endTouch = new Vector2(touch.position.x, touch.position.y);
                 _scoll = false;
                 _first = true;
                 _time = Time.time - _startTime;
-                _distance = endTouch.position - _startPosition;
+                _distance = touch.position - _startPosition;
                 // Release speed is the drag distance over its time, scaled by screen height
                 // against the current graphic pack height; a press released in its own frame has no
                 // speed.
@@ -208,7 +208,7 @@ public class Scroll
                 // A release more than 15 pixels per 1024 of screen width from the press counts as
                 // a drag and cancels the menu button; the integer division drops the fraction,
                 // giving 14 on an 1000-pixel screen.
-                if (Vector2.Distance(beginTouch, endTouch.position)> 15*Screen.width/1024) MenuController.touchBtn = null;
+                if (Vector2.Distance(beginTouch, touch.position)> 15*Screen.width/1024) MenuController.touchBtn = null;
             }
         }
         else

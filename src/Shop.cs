@@ -42,12 +42,12 @@ public class Shop : BaseWindow
 			CommonInterface.textureDict["button_active_centr_click"], 
 		};
 		
-		Rect[] texturesVisitor = {
+		Rect[] texturesNotActive = {
 			CommonInterface.textureDict["button_not_active_corner"], 
 			CommonInterface.textureDict["button_not_active_centr"], 
 		};
 		
-		Rect[] texturesCursor = {
+		Rect[] texturesOver = {
 			CommonInterface.textureDict["button_corner_over"], 
 			CommonInterface.textureDict["button_centr_over"], 
 		};
@@ -55,8 +55,8 @@ public class Shop : BaseWindow
 		Rect[,] TexturesForRButton = {
 			{texturesActive[0],texturesActive[1]}, 
 			{texturesClick[0],texturesClick[1]}, 
-			{texturesVisitor[0],texturesVisitor[1]}, 
-			{texturesCursor[0],texturesCursor[1]}, 
+			{texturesNotActive[0],texturesNotActive[1]}, 
+			{texturesOver[0],texturesOver[1]}, 
 		};
 		
 		
@@ -115,11 +115,11 @@ public class Shop : BaseWindow
 		
 		// Snapshot the pack index before the scroller runs so the texts are rewritten only when
 		// the pack changes.
-		int temp = curPoint;
+		int prevPoint = curPoint;
 		
 		_innerWindow[0].Update();
 		
-		if(temp != curPoint){
+		if(prevPoint != curPoint){
 			texts[2].Text = inAppNames[curPoint];
 			texts[3].Text = inAppDescs[curPoint];
 		}
