@@ -300,17 +300,17 @@ public class CollectionsScrolling : BaseWindow
 		}
 		// The thresholds are cumulative. Five finished sets pass all three checks. The gathered
 		// flag keeps progress from being raised again once an achievement is taken.
-		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[9].gathered)
+		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.veryDesiredBauble].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(9, 1);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.veryDesiredBauble, 1);
 		}
-		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[10].gathered)
+		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.jambalaya].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(10, 3);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.jambalaya, 3);
 		}
-		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[11].gathered)
+		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.tookAll].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(11, 5);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.tookAll, 5);
 		}
 		// Unlocks the items that have been found. Items not yet found stay in Lock.
 		for (int l = 0; l < 15; l++)
@@ -557,17 +557,17 @@ public class CollectionsScrolling : BaseWindow
 		}
 		// These are the same cumulative thresholds as the constructor, using the count rebuilt
 		// above.
-		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[9].gathered)
+		if (this.collectionsOpened >= 1 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.veryDesiredBauble].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(9, 1);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.veryDesiredBauble, 1);
 		}
-		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[10].gathered)
+		if (this.collectionsOpened >= 3 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.jambalaya].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(10, 3);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.jambalaya, 3);
 		}
-		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[11].gathered)
+		if (this.collectionsOpened >= 5 && !GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.tookAll].gathered)
 		{
-			GlobalDataKeeper.RiseAchievmentProgress(11, 5);
+			GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.tookAll, 5);
 		}
 	}
 

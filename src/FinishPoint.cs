@@ -87,20 +87,20 @@ public class FinishPoint : MonoBehaviour {
                     int rate = energyCollected - GlobalDataKeeper.levelStatus[Application.loadedLevel - 1];
                     GlobalDataKeeper.energyAmount += rate;
                     GlobalDataKeeper.levelStatus[Application.loadedLevel - 1] = energyCollected;
-                    GlobalDataKeeper.RiseAchievmentProgress(4, rate); //increase completion of achievement Collector is rate
-                    GlobalDataKeeper.RiseAchievmentProgress(5, rate); //increase completion of achievement Body weight is rate
-                    GlobalDataKeeper.RiseAchievmentProgress(6, rate); //increase completion of achievement The ends of a minute is step
-                    GlobalDataKeeper.RiseAchievmentProgress(7, rate); //increase completion of achievement just a little bit is rate
+                    GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.fitOfEnergy, rate); //increase completion of achievement Collector is rate
+                    GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.megaPower, rate); //increase completion of achievement Body weight is rate
+                    GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.overPower, rate); //increase completion of achievement The ends of a minute is step
+                    GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.almighty, rate); //increase completion of achievement just a little bit is rate
                     if (Application.loadedLevel == 12) {
-                        GlobalDataKeeper.RiseAchievmentProgress(0, 1); //increase completion of achievement 1 chapter completed
+                        GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.onTheWayToHome, 1); //increase completion of achievement 1 chapter completed
                     }
                     else if (Application.loadedLevel == 24) {
-                        GlobalDataKeeper.RiseAchievmentProgress(2, 1);
+                        GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.halfWay, 1);
                     }
                     else if (Application.loadedLevel == 48) {
-                        GlobalDataKeeper.RiseAchievmentProgress(3, 1);
+                        GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.secretDisclosed, 1);
                     }
-                    if (GlobalDataKeeper.achievments[1].gathered == false) {
+                    if (GlobalDataKeeper.achievments[(int)GlobalDataKeeper.AchievmentsNames.gatheredMaximum].gathered == false) {
                         int dola = 0;
                         for (int i = 0; i < 12; i++) {
                             dola += GlobalDataKeeper.levelStatus[i];
@@ -108,7 +108,7 @@ public class FinishPoint : MonoBehaviour {
                         // 36 is 12 levels times 3 energy, so every first-chapter level must be at
                         // full energy.
                         if (dola == 36) {
-                            GlobalDataKeeper.RiseAchievmentProgress(1, 1); //increase completion of achievement Space Golem taken
+                            GlobalDataKeeper.RiseAchievmentProgress((int)GlobalDataKeeper.AchievmentsNames.gatheredMaximum, 1); //increase completion of achievement Space Golem taken
                         }
                     }
                 }

@@ -292,7 +292,7 @@ public partial class Hero : MonoBehaviour {
             // Any star object not named exactly "star" gives 60 seconds and counts towards
             // achievement 8. The plain "star" gives 15 seconds and the energy sound set.
             if (collider.gameObject.name != "star"){
-				GlobalDataKeeper.RiseAchievmentProgress (8,1);
+				GlobalDataKeeper.RiseAchievmentProgress ((int)GlobalDataKeeper.AchievmentsNames.firstFind,1);
                 isEnergy = false;
                 ingame.AddTime(60); //добавление времени
             } else {
