@@ -62,12 +62,12 @@ public class AnimationController : MonoBehaviour
 		{
 			// For the Liquid hero, every sixth slip request except slip_0 (index 11) is replaced
 			// by slip_up (index 12); this relies on the enum order matching movAnimNames.
-			if(((GlobalGameEnum.heroAnimMovEnum)index).ToString().IndexOf("slip")!=-1&&index!=11)
+			if(((GlobalGameEnum.heroAnimMovEnum)index).ToString().IndexOf("slip")!=-1&&index!=(int)GlobalGameEnum.heroAnimMovEnum.slip_0)
 			{
 				if(_liquidUp++==5)
 				{
 					_liquidUp=0;
-					_currentMov = movAnimNames[12];
+					_currentMov = movAnimNames[(int)GlobalGameEnum.heroAnimMovEnum.slip_up];
 					animation.Play(_currentMov);
 					animation[_currentMov].speed=speed;
 				}

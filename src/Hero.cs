@@ -114,17 +114,18 @@ public partial class Hero : MonoBehaviour {
 
         //если анимация не вид 0, например если он вернулся после открытия портала, то после спавна нового камня должен держать туже грань, что и до открытия портала
         //поэтому связываем состояние до открытия портала с новым с помощью статического поля (оно не унчитожается) currentIndex, но после смерти оно сбрасывается в 0
-        if (AnimationController.currentIndex != 0) { //если 0, анимация изменится в Update()
+        if (AnimationController.currentIndex != (int)GlobalGameEnum.heroAnimMovEnum.fly) { //если 0, анимация изменится в Update()
             // For Solid, slide and runoff poses are folded back to their landing pose of the same
-            // angle. For example, 5 and 6 become 4. Any index above 11 is reset to 0.
+            // angle. For example, slip_45 and runoff_45 become landing_45. Any pose after slip_0 is
+            // reset to fly.
             if(type == GlobalGameEnum.heroEnum.Solid) { //если камень, то ещё это значения ограничиваются, чтобы не вернулся на некоторые грани
                 switch (AnimationController.currentIndex) {
-                    case 2 : case 3 : AnimationController.currentIndex = 1; break;
-                    case 5 : case 6 : AnimationController.currentIndex = 4; break;
-                    case 8 : case 9 : AnimationController.currentIndex = 7; break;
-                    case 11 : AnimationController.currentIndex = 10; break;
-                    case 1 : case 4 : case 7 : case 10 : break;
-                    default : AnimationController.currentIndex = 0; break;
+                    case (int)GlobalGameEnum.heroAnimMovEnum.slip_30 : case (int)GlobalGameEnum.heroAnimMovEnum.runoff_30 : AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.landing_30; break;
+                    case (int)GlobalGameEnum.heroAnimMovEnum.slip_45 : case (int)GlobalGameEnum.heroAnimMovEnum.runoff_45 : AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.landing_45; break;
+                    case (int)GlobalGameEnum.heroAnimMovEnum.slip_60 : case (int)GlobalGameEnum.heroAnimMovEnum.runoff_60 : AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.landing_60; break;
+                    case (int)GlobalGameEnum.heroAnimMovEnum.slip_0 : AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.landing_0; break;
+                    case (int)GlobalGameEnum.heroAnimMovEnum.landing_30 : case (int)GlobalGameEnum.heroAnimMovEnum.landing_45 : case (int)GlobalGameEnum.heroAnimMovEnum.landing_60 : case (int)GlobalGameEnum.heroAnimMovEnum.landing_0 : break;
+                    default : AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.fly; break;
                 }
             }
             _animController.StartAnimation(AnimationController.currentIndex, false, 1f); //проигрывается анимация, сигнал на всякий случай не быть застревшим на границах вне допустимых условий игры
@@ -168,7 +169,7 @@ public partial class Hero : MonoBehaviour {
 
                     // Index 11 is the flat-surface slide. On a flat surface the permanent effect
                     // plays instead of the slip effect.
-                    if (liquidSlipFX != null && AnimationController.currentIndex != 11) { //это особенность герея lquid в том, что он проигрывает эффекты, которые создают иллюзию прилипания воды к грани, если объект скользит по грани вода, то эти эффекты останавливаются ...
+                    if (liquidSlipFX != null && AnimationController.currentIndex != (int)GlobalGameEnum.heroAnimMovEnum.slip_0) { //это особенность герея lquid в том, что он проигрывает эффекты, которые создают иллюзию прилипания воды к грани, если объект скользит по грани вода, то эти эффекты останавливаются ...
                         liquidSlipFX.particleEmitter.emit = true;
                         liquidPermanentFX.particleEmitter.emit = false;
                     } else if (liquidSlipFX != null) {
@@ -199,14 +200,14 @@ public partial class Hero : MonoBehaviour {
 
             if (Physics.Raycast(transform.position, _ray, out _hit, _landingDistanse)) {
                 //поясню почему так: в момент переключения поверхностей, которые строго ставятся под 45 градусов, луч может найти объект прямо около камня, и из-за этого камень может сменить анимацию и потеряет немного позиции, но неоч
-                if (_hit.distance != 0 && AnimationController.currentIndex == 0) {
+                if (_hit.distance != 0 && AnimationController.currentIndex == (int)GlobalGameEnum.heroAnimMovEnum.fly) {
                     if (_hit.transform.tag == GlobalGameEnum.objectTag.CollisionPlane.ToString()) {
                         _angle = SwitchAngle(_hit.transform.rotation.eulerAngles.z);
                         Landing(); //проигрывается анимация приземления
                         ScaleAnimation();
                       }
                 } else
-                    _animController.StartAnimation(0,false, 1f); //иначе запускается анимация полёта
+                    _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.fly,false, 1f); //иначе запускается анимация полёта
             }
         }
         Debug.DrawRay(transform.position, _ray, Color.cyan);
@@ -306,9 +307,9 @@ public partial class Hero : MonoBehaviour {
             _waitingTime = Time.time;
             // Angles not listed here, such as 60 and 300, play no anchor animation.
             switch(_angle) { //такой проигрывается анимация крепления верёвки к потолку камня
-                case 0 : _animController.StartDopAnimation(5); break;
-                case 30 : case 330 : _animController.StartDopAnimation(6); break;
-                case 45 : case 315 : _animController.StartDopAnimation(7); break;
+                case 0 : _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.anger_0); break;
+                case 30 : case 330 : _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.anger_30); break;
+                case 45 : case 315 : _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.anger_45); break;
             }
         }
 
@@ -333,10 +334,10 @@ public partial class Hero : MonoBehaviour {
 
     void Landing() {
         switch(_angle) { //в зависимости от виде анимации приземления
-            case 0 : _animController.StartAnimation(10, true, 1f); break;
-            case 30 : case 330 : _animController.StartAnimation(1, true, 1f); break;
-            case 45 : case 315 : _animController.StartAnimation(4, true, 1f); break;
-            case 60 : case 300 : _animController.StartAnimation(7, true, 1f); break;
+            case 0 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.landing_0, true, 1f); break;
+            case 30 : case 330 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.landing_30, true, 1f); break;
+            case 45 : case 315 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.landing_45, true, 1f); break;
+            case 60 : case 300 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.landing_60, true, 1f); break;
         }
 
         ParticleControll(true); //запуск эффектов перемещения
@@ -350,18 +351,18 @@ public partial class Hero : MonoBehaviour {
 
     void Slip() {
         switch(_angle) { //запуск анимации скольжения по углу
-            case 0 : _animController.StartAnimation(11, false, 1f); break;
-            case 30 : case 330 : _animController.StartAnimation(2, false, 1f); break;
-            case 45 : case 315 : _animController.StartAnimation(5, false, 1f); break;
-            case 60 : case 300 : _animController.StartAnimation(8, false, 1f); break;
+            case 0 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.slip_0, false, 1f); break;
+            case 30 : case 330 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.slip_30, false, 1f); break;
+            case 45 : case 315 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.slip_45, false, 1f); break;
+            case 60 : case 300 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.slip_60, false, 1f); break;
         }
     }
 
     void Runoff() {
         switch(_angle) { //запуск анимации схода у угла
-            case 30 : case 330 : _animController.StartAnimation(3, true, 1f); break;
-            case 45 : case 315 : _animController.StartAnimation(6, true, 1f); break;
-            case 60 : case 300 : _animController.StartAnimation(9, true, 1f); break;
+            case 30 : case 330 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.runoff_30, true, 1f); break;
+            case 45 : case 315 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.runoff_45, true, 1f); break;
+            case 60 : case 300 : _animController.StartAnimation((int)GlobalGameEnum.heroAnimMovEnum.runoff_60, true, 1f); break;
         }
     }
 
@@ -374,13 +375,13 @@ public partial class Hero : MonoBehaviour {
                 case 30 : case 330 : nameAnim = GlobalGameEnum.heroAnimMovEnum.waiting_30; break;
                 case 45 : case 315 : nameAnim = GlobalGameEnum.heroAnimMovEnum.waiting_45; break;
             }
-        // Random.value can return exactly 1, giving 3, which is clamped so the sound index stays
-        // within 11 to 13.
+        // Random.value can return exactly 1, giving 3, which is clamped so the sound stays
+        // within idle1 to idle3.
         int rand = (int)(Random.value * 3);
         if (rand == 3)
                 rand = 2;
 
-        SoundController.SoundPlay((SoundController.soundName)(11 + rand));
+        SoundController.SoundPlay(SoundController.soundName.idle1 + rand);
 
             _animController.StartAnimation((int)(nameAnim), true, 1f);
             // The next wait is measured from when this animation ends, so the idle animation
@@ -394,13 +395,13 @@ public partial class Hero : MonoBehaviour {
         // idle animation is playing.
         if (Mathf.Round(Time.time - _blinkTime - _checkBlinkTime) == 0f && transform.parent == null && !animation.IsPlaying(type.ToString().ToLower() + "_" + nameAnim.ToString())) {
             switch((GlobalGameEnum.heroAnimMovEnum)AnimationController.currentIndex) {
-                case GlobalGameEnum.heroAnimMovEnum.fly :  _animController.StartBlinkAnimation(0); break;
+                case GlobalGameEnum.heroAnimMovEnum.fly :  _animController.StartBlinkAnimation((int)GlobalGameEnum.heroAnimBlinkEnum.blink_fly); break;
                 case GlobalGameEnum.heroAnimMovEnum.landing_30 : case GlobalGameEnum.heroAnimMovEnum.slip_30 : case GlobalGameEnum.heroAnimMovEnum.runoff_30 :
-                    _animController.StartBlinkAnimation(1); break;
+                    _animController.StartBlinkAnimation((int)GlobalGameEnum.heroAnimBlinkEnum.blink_30); break;
                 case GlobalGameEnum.heroAnimMovEnum.landing_45 : case GlobalGameEnum.heroAnimMovEnum.slip_45 : case GlobalGameEnum.heroAnimMovEnum.runoff_45 :
-                    _animController.StartBlinkAnimation(2); break;
+                    _animController.StartBlinkAnimation((int)GlobalGameEnum.heroAnimBlinkEnum.blink_45); break;
                 case GlobalGameEnum.heroAnimMovEnum.landing_0 : case GlobalGameEnum.heroAnimMovEnum.slip_0 :
-                    _animController.StartBlinkAnimation(3); break;
+                    _animController.StartBlinkAnimation((int)GlobalGameEnum.heroAnimBlinkEnum.blink_180); break;
             }
             _blinkTime = Time.time + _checkBlinkTime;
         }
@@ -410,16 +411,16 @@ public partial class Hero : MonoBehaviour {
         switch((GlobalGameEnum.heroAnimMovEnum)AnimationController.currentIndex) {
             case GlobalGameEnum.heroAnimMovEnum.landing_0 : case GlobalGameEnum.heroAnimMovEnum.slip_0 :
                 if (type != GlobalGameEnum.heroEnum.Solid)
-                    _animController.StartDopAnimation(2);
+                    _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.joy_fly);
                 else
-                    _animController.StartDopAnimation(8);
+                    _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.joy_180);
                 break;
-            case GlobalGameEnum.heroAnimMovEnum.fly : _animController.StartDopAnimation(2); break;
+            case GlobalGameEnum.heroAnimMovEnum.fly : _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.joy_fly); break;
             case GlobalGameEnum.heroAnimMovEnum.landing_30 : case GlobalGameEnum.heroAnimMovEnum.slip_30 : case GlobalGameEnum.heroAnimMovEnum.runoff_30 :
-                _animController.StartDopAnimation(3);
+                _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.joy_30);
                 break;
             case GlobalGameEnum.heroAnimMovEnum.landing_45 : case GlobalGameEnum.heroAnimMovEnum.slip_45 : case GlobalGameEnum.heroAnimMovEnum.runoff_45 :
-                _animController.StartDopAnimation(4);
+                _animController.StartDopAnimation((int)GlobalGameEnum.heroAnimDopEnum.joy_45);
                 break;
         }
 

@@ -612,7 +612,7 @@ public class SelectTypeOfHero : MonoBehaviour
 
         if (Hero.type == GlobalGameEnum.heroEnum.Aero || setType == GlobalGameEnum.heroEnum.Aero)
         {
-            AnimationController.currentIndex = 0;
+            AnimationController.currentIndex = (int)GlobalGameEnum.heroAnimMovEnum.fly;
         }
 
         Hero.type = setType;

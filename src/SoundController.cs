@@ -133,7 +133,7 @@ public class SoundController : MonoBehaviour {
 				}
 			} else {
 				// Turning music on restarts only key 0, the mainGame track.
-				musicDict[0].Play();
+				musicDict[(int)musicName.mainGame].Play();
 			}
 		}
 	}
