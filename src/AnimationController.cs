@@ -25,7 +25,7 @@ public class AnimationController : MonoBehaviour
 		currentIndex=-1;
 		_defScale = transform.localScale;
 		_minusScale = new Vector3(-1*transform.localScale.x,transform.localScale.y,transform.localScale.z);
-	   		if(dopAnimNames.Length!=default(int))
+	   		if(dopAnimNames.Length!=0)
 			{
 				foreach (string item in dopAnimNames) 
 				{
@@ -35,7 +35,7 @@ public class AnimationController : MonoBehaviour
 				}
 			}
 			
-			if(blinkAnimNames.Length!=default(int))
+			if(blinkAnimNames.Length!=0)
 			{
 				foreach (string item in blinkAnimNames) 
 				{

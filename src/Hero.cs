@@ -322,14 +322,14 @@ public partial class Hero : MonoBehaviour {
         }
     }
 
-    void ParticleControll(bool flag) {
+    void ParticleControll(bool emit) {
         // Compares only the first effect's state, so all effects are assumed to always be toggled
         // together. Counts this hero's own effects: in the frame a form change replaces it, the
         // static type already names the new form.
-        if (_fx.Length == 0 || _fx[0].particleEmitter.emit == flag)
+        if (_fx.Length == 0 || _fx[0].particleEmitter.emit == emit)
             return;
         for (int i = 0; i < _fx.Length; i++) //все эффекты падают
-            _fx[i].particleEmitter.emit = flag;
+            _fx[i].particleEmitter.emit = emit;
     }
 
     void Landing() {

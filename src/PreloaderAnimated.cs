@@ -52,12 +52,12 @@ public class PreloaderAnimated : MonoBehaviour
 
 //backs on winComics 
 		bg1=new BaseImage(materials[0], //material
-		                  CommonInterface.textureDict["preloaderbot"], //Font-ия
+		                  CommonInterface.textureDict["preloaderbot"], //texture
 		                  CommonInterface.imagesDict["achBot"], //pos
 		                  true); //Lock
 		
 		bg2=new BaseImage(materials[1], //material
-		                  CommonInterface.textureDict["preloadertop"], //Font-ия
+		                  CommonInterface.textureDict["preloadertop"], //texture
 		                  CommonInterface.imagesDict["creTop"], //pos
 		                  true); //Lock
 		

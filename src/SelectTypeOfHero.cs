@@ -102,7 +102,7 @@ public class SelectTypeOfHero : MonoBehaviour
     private int currentFrame;
     public static bool isEndOfGame;
     private int fontSize;
-    private float deltaTime;
+    private float bonusTimePerFrame;
 
     private Tutorial tutorial;
 
@@ -312,10 +312,10 @@ public class SelectTypeOfHero : MonoBehaviour
         {
             // Frame-stepped colour flash: the deltas are twice the full colour gap divided by the
             // frame count, so with 20 frames the colour reaches the bonus yellow at frame 10 and
-            // returns to white at frame 20. Each frame also adds deltaTime to levelTime, so the
-            // bonus arrives spread over the animation.
+            // returns to white at frame 20. Each frame also adds bonusTimePerFrame to levelTime, so
+            // the bonus arrives spread over the animation.
             currentColor = new Color(currentColor.r + _deltaR, currentColor.g + _deltaG, currentColor.b + _deltaB, 1f);
-            levelTime += deltaTime;
+            levelTime += bonusTimePerFrame;
             currentFrame++;
             if (currentFrame >= timeAnimationFrames)
             {
@@ -346,7 +346,7 @@ public class SelectTypeOfHero : MonoBehaviour
             // adds 0.5 seconds per frame. Once the clock has reached 0 it is never raised again.
             // A bonus still being added carries its rest into the new one, and the flash starts
             // again from white toward the bonus yellow.
-            deltaTime = ((float)time + (isTimeAnimating ? deltaTime * (timeAnimationFrames - currentFrame) : 0)) / timeAnimationFrames;
+            bonusTimePerFrame = ((float)time + (isTimeAnimating ? bonusTimePerFrame * (timeAnimationFrames - currentFrame) : 0)) / timeAnimationFrames;
             if (isTimeAnimating && currentFrame >= timeAnimationFrames * 0.5f)
             {
                 _deltaB = -_deltaB;
@@ -624,7 +624,7 @@ public class SelectTypeOfHero : MonoBehaviour
         // same spot.
         Hero.startPosition = hero.transform.position;
 
-        Transform _temp;
+        Transform _heroTransform;
 
         Vector3 _velocity = Vector3.zero;
 
@@ -637,21 +637,21 @@ public class SelectTypeOfHero : MonoBehaviour
 
         if (nameHero == GlobalGameEnum.heroEnum.Aero.ToString())
         {
-            _temp = prefab_air;
+            _heroTransform = prefab_air;
         }
         else if (nameHero == GlobalGameEnum.heroEnum.Liquid.ToString())
         {
-            _temp = prefab_liquid;
+            _heroTransform = prefab_liquid;
         }
 
         else
         {
-            _temp = prefab_solid;
+            _heroTransform = prefab_solid;
         }
         // The prefab is a Transform, so the clone is cast back to a Transform. It is renamed
         // "hero" so that name lookups keep working.
-        _temp = Instantiate(_temp, Hero.startPosition, Quaternion.identity) as Transform;
-        hero = _temp.gameObject;
+        _heroTransform = Instantiate(_heroTransform, Hero.startPosition, Quaternion.identity) as Transform;
+        hero = _heroTransform.gameObject;
         hero.name = "hero";
         if (nameHero == GlobalGameEnum.heroEnum.Solid.ToString())
             hero.rigidbody.velocity = _velocity;

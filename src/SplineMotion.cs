@@ -59,15 +59,15 @@ public class SplineMotion : MonoBehaviour
 			_currentDelay = Time.time;
 		}
 		
-		Transform temp = transform.FindChild("boxCollider");
+		Transform colliderChild = transform.FindChild("boxCollider");
 		
-		if(temp != null)
+		if(colliderChild != null)
 		{
 			// The child collider gets a back-reference and a kinematic body so collisions see the
 			// platform's speed and itWorks.
-			splineMotionCollider = temp.gameObject.AddComponent<SplineMotionCollider>();
+			splineMotionCollider = colliderChild.gameObject.AddComponent<SplineMotionCollider>();
 			splineMotionCollider.splineMotion = this;
-			temp.gameObject.AddComponent<Rigidbody>();
+			colliderChild.gameObject.AddComponent<Rigidbody>();
 			splineMotionCollider.rigidbody.isKinematic = true;
 		}
 	}

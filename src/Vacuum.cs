@@ -27,8 +27,8 @@ public class Vacuum : StandardObject {
 
 			// Force scales with power / distance and the collider height. Power 2, distance 1 and
 			// height 1 give 7 * 2 * 2 = 28.
-			Vector3 c = 7*dir*(power/ Vector3.Distance(transform.position, _target.transform.position ))* gameObject.GetComponent<BoxCollider>().size.y*2;
-			_target.rigidbody.AddForce(c);
+			Vector3 force = 7*dir*(power/ Vector3.Distance(transform.position, _target.transform.position ))* gameObject.GetComponent<BoxCollider>().size.y*2;
+			_target.rigidbody.AddForce(force);
 		}	
 	}
 	
