@@ -13,7 +13,7 @@ public class ComicsController : MonoBehaviour {
 	
 	void HidePage(int page)
 	{
-		// GetLongLength(1) counts the second dimension, so every object of page page is hidden.
+		// GetLongLength(1) counts the second dimension, so every object of that page is hidden.
 		for (int i=0;i<pages.GetLongLength(1);i++)
 		{
 			pages[page,i].renderer.enabled = false;

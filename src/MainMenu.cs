@@ -115,8 +115,8 @@ public class MainMenu : BaseWindow {
 			MenuController._windows[(int)MenuController.Windows.AreYouSure].texts[2].Text = LanguageController.Translate("Are you sure you want to start a new game? The game progress will be lost!");
 			MenuController._windows[(int)MenuController.Windows.AreYouSure].images[6].planeObj.GetComponent<BoxCollider>().enabled = true;
 			MenuController._windows[(int)MenuController.Windows.AreYouSure].Show();
-			// AreYouSure is the shared confirmation dialog; recording the previous window as MainMenu lets
-			// it return to the main menu on cancel.
+			// AreYouSure is the shared confirmation dialog; recording the previous window as
+			// MainMenu lets it return to the main menu on cancel.
 			MenuController.currentWindow = (int)MenuController.Windows.AreYouSure;
             MenuController.prevWindow = (int)MenuController.Windows.MainMenu;
 		}

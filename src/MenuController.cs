@@ -42,8 +42,8 @@ public class MenuController : MonoBehaviour
 			returnedFromLevel = false;
 			
 			// Only the first launch loads the XML save. Any later Awake counts as coming back from
-			// a level, so returnedFromLevel tells Start to reopen level select or collections instead of the
-			// main menu.
+			// a level, so returnedFromLevel tells Start to reopen level select or collections
+			// instead of the main menu.
 			if (GlobalDataKeeper.isFirstLaunch)
 			{
 				lastRateTime = Time.time;
